@@ -309,7 +309,7 @@ namespace Com.Coremedia.Iso {
 				__args [0] = new JValue (native_fourCC);
 				// GetArray copies the Java byte array into a new managed array, and the Java local
 				// reference is then released.
-				byte[] __ret = JNIEnv.GetArray<byte> (JNIEnv.CallStaticObjectMethod  (class_ref, id_fourCCtoBytes_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				byte[] __ret = (byte[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_fourCCtoBytes_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef, typeof (byte));
 				return __ret;
 			} finally {
 				// The string reference is deleted whether the call returns or throws.

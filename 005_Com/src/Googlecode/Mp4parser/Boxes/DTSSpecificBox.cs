@@ -5,7 +5,7 @@ namespace Com.Googlecode.Mp4parser.Boxes {
 	
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.boxes']/class[@name='DTSSpecificBox']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/boxes/DTSSpecificBox", DoNotGenerateAcw=true)]
-	public class DTSSpecificBox : global::Com.Googlecode.Mp4parser.Boxes.AbstractBox {
+	public class DTSSpecificBox : global::Com.Googlecode.Mp4parser.AbstractBox {
 
 		/// <summary>
 		/// Cached JNI class handle for the Java class. It starts as zero and is filled on the first

@@ -11,7 +11,7 @@ using Java.Lang;
 namespace Com.Googlecode.Mp4parser.Authoring.Tracks {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.googlecode.mp4parser.authoring.tracks']/class[@name='AppendTrack']"
 	[global::Android.Runtime.Register ("com/googlecode/mp4parser/authoring/tracks/AppendTrack", DoNotGenerateAcw=true)]
-	public class AppendTrack : global::Com.Googlecode.Mp4parser.Authoring.Tracks.AbstractTrack {
+	public class AppendTrack : global::Com.Googlecode.Mp4parser.Authoring.AbstractTrack {
 
 		/// <summary>
 		/// Holds the global class reference filled by FindClass on first use, so later lookups
