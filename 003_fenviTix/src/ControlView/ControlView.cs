@@ -1,0 +1,4 @@
+namespace fenviTix.ControlView
+{
+	// PrivacyDataPage imports this namespace; no type of it is used yet.
+}

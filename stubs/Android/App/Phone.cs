@@ -1,0 +1,79 @@
+// Not an Android API: the phone that the Mono.Android stand-in plays. It keeps the activity stack and
+// runs each activity's lifecycle on the UI loop (Looper.MainLooper) as Android would: a started
+// activity is created and resumed above the one that started it, which pauses and stops; a finished
+// one is destroyed and the one below resumes; ReorderToFront brings an existing one back with
+// OnNewIntent. stubs/Device and the tests drive it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+
+namespace Android.App
+{
+	public static class Phone
+	{
+		static readonly List<Activity> stack = new List<Activity> ();
+
+		// The phone's storage: each app keeps its data in a folder under it (PHONE_HOME when set).
+		public static string DataDir => Environment.GetEnvironmentVariable ("PHONE_HOME")
+			?? System.IO.Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "phone");
+
+		public static IReadOnlyList<Activity> Activities => stack;
+		public static Activity Top => stack.Count > 0 ? stack [stack.Count - 1] : null;
+
+		public static void StartActivity (Intent intent) => new Handler ().Post (() => Launch (intent));
+
+		static void Launch (Intent intent)
+		{
+			var previous = Top;
+			var existing = (intent.Flags & ActivityFlags.ReorderToFront) != 0 ? stack.LastOrDefault (a => a.GetType () == intent.Component) : null;
+			if (existing != null && existing == previous) {
+				existing.PerformPause ();
+				existing.PerformNewIntent (intent);
+				existing.PerformResume ();
+				return;
+			}
+			previous?.PerformPause ();
+			if (existing != null) {
+				stack.Remove (existing);
+				stack.Add (existing);
+				existing.PerformNewIntent (intent);
+				existing.PerformRestart ();
+				existing.PerformResume ();
+			} else {
+				var activity = (Activity) Activator.CreateInstance (intent.Component);
+				activity.Intent = intent;
+				stack.Add (activity);
+				activity.PerformCreate ();
+				if (activity.IsFinishing)
+					return;
+				activity.PerformResume ();
+			}
+			previous?.PerformStop ();
+		}
+
+		internal static void Finish (Activity activity) => new Handler ().Post (() => {
+			bool wasTop = activity == Top;
+			if (wasTop)
+				activity.PerformPause ();
+			stack.Remove (activity);
+			if (wasTop && Top != null) {
+				Top.PerformRestart ();
+				Top.PerformResume ();
+			}
+			activity.PerformStop ();
+			activity.PerformDestroy ();
+		});
+
+		// The back key.
+		public static void Back () => Top?.OnBackPressed ();
+
+		// Closes every activity, as when the phone stand-in quits.
+		public static void Reset ()
+		{
+			foreach (var activity in stack.ToArray ().Reverse ())
+				activity.Finish ();
+		}
+	}
+}

@@ -1,0 +1,57 @@
+// Plain stand-in of android.content: Context, Intent and their flags. Starting an activity hands the
+// intent to the phone stand-in (Android.App.Phone), which runs the activity's lifecycle.
+using System;
+using System.Collections.Generic;
+using Android.OS;
+
+namespace Android.Content
+{
+	public abstract class Context : Java.Lang.Object
+	{
+		public const string InputMethodService = "input_method";
+		public const string CameraService = "camera";
+
+		public virtual void StartActivity (Intent intent) => Android.App.Phone.StartActivity (intent);
+		public virtual object GetSystemService (string name) => null;
+		public virtual Context ApplicationContext => Android.App.Application.Context;
+	}
+
+	public class ContextWrapper : Context
+	{
+	}
+
+	[Flags]
+	public enum ActivityFlags
+	{
+		NewTask = 0x10000000,
+		ClearTop = 0x04000000,
+		SingleTop = 0x20000000,
+		ReorderToFront = 0x00020000,
+	}
+
+	public class Intent : Java.Lang.Object
+	{
+		readonly Bundle extras = new Bundle ();
+
+		public Intent () { }
+		public Intent (Context packageContext, Type type) { Component = type; }
+
+		public Type Component { get; }
+		public ActivityFlags Flags { get; set; }
+		public Bundle Extras => extras;
+
+		public Intent AddFlags (ActivityFlags flags)
+		{
+			Flags |= flags;
+			return this;
+		}
+
+		public Intent PutExtra (string name, string value)
+		{
+			extras.PutString (name, value);
+			return this;
+		}
+
+		public string GetStringExtra (string name) => extras.GetString (name);
+	}
+}

@@ -1,0 +1,14 @@
+// Plain stand-in of android.os: Bundle (string extras) and Build.
+using System.Collections.Generic;
+
+namespace Android.OS
+{
+	public sealed class Bundle : Java.Lang.Object
+	{
+		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+
+		public void PutString (string key, string value) => values [key] = value;
+		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
+		internal void PutAll (Bundle other) { foreach (var kv in other.values) values [kv.Key] = kv.Value; }
+	}
+}
