@@ -13,7 +13,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using Android.Hardware;
 using Android.Util;
-using Android.Hardware.Display;
 
 using Com.Github.Alnerex.Simplertmp;
 using Net.Ossrs.Yasea;
@@ -22,24 +21,15 @@ using Java.Net;
 using Java.Nio;
 using Java.Lang;
 using Xamarin.Forms;
-using Android.Support.V4.View;
 using fenviTix.Services;
 using Refractored.Controls;
-using System.Json;
 using Java.Util;
-using Net.Bopo.Mediaconvert.Lib;
-using Android.Support.V4.Util;
 using fenviTix.Model;
-using SQLite;
 using fenviTix.Helper;
 using System.Net;
 using Android.Runtime;
-using Android.Graphics.Drawables;
-using Android.Support.V4.Content;
 using Android.Support.V4.Widget;
-using Android.Support.V7.Widget;
 using Android;
-using Android.Media.Session;
 
 namespace fenviTix.Droid
 {

@@ -1,23 +1,16 @@
 using Android.App;
 using Android.OS;
-using Android.Support.Design.Widget;
 using Android.Support.V7.App;
 using Android.Views;
 using Xamarin.Forms;
-using Android.Gms.Security;
-using Android.Gms.Common;
-using Android.Gms.Common.Apis;
-using Android.Gms.Location;
 using Android.Widget;
 using Android.Net;
 using Android.Content;
-using InAppDroid.Lib;
 using fenviTix.Model;
 using fenviTix.Services;
 using fenviTix.Helper;
 using Java.Interop;
 using ImageCircle.Forms.Plugin.Abstractions;
-using Net.Bopo.Mediaconvert.Lib;
 
 namespace fenviTix.Droid
 {

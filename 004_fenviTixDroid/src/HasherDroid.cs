@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Text;
 using fenviTix.Helper;
 using fenviTix.Droid;
-using SQLite;
 
 namespace fenviTix.Droid
 {

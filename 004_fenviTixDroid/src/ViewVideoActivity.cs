@@ -12,7 +12,6 @@ using System.Net;
 using System.Runtime.Serialization.Json;
 using Android.Views.InputMethods;
 using fenviTix.Model;
-using DataBindingAdapter;
 using System.IO;
 using Refractored.Controls;
 using System.Collections.Generic;
@@ -20,7 +19,6 @@ using Android.Support.V4.Widget;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Json;
 using System.Threading.Tasks;
 using fenviTix.Services;
 

@@ -25,7 +25,7 @@ namespace fenviTix.AppBridge
 			var encoded = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(eventString));
 
 			//Create url
-			var mixPanelUrl = "http://api.mixpanel.com/track/?data=";
+			var mixPanelUrl = Environment.GetEnvironmentVariable("MIXPANEL_URL") ?? "http://api.mixpanel.com/track/?data=";
 
 			var urlWithEvent = string.Format("{0}{1}",mixPanelUrl,encoded);
 
@@ -45,7 +45,7 @@ namespace fenviTix.AppBridge
 			var encoded = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(eventString));
 
 			//Create url
-			var mixPanelUrl = "http://api.mixpanel.com/track/?data=";
+			var mixPanelUrl = Environment.GetEnvironmentVariable("MIXPANEL_URL") ?? "http://api.mixpanel.com/track/?data=";
 
 			var urlWithEvent = string.Format("{0}{1}",mixPanelUrl,encoded);
 

@@ -3,6 +3,7 @@
 using System;
 using Android.Content;
 using Android.OS;
+using Android.Views;
 
 namespace Android.App
 {
@@ -21,6 +22,15 @@ namespace Android.App
 	public class Activity : ContextWrapper
 	{
 		public Intent Intent { get; set; }
+		public Window Window { get; } = new Window ();
+		public LayoutInflater LayoutInflater => new LayoutInflater (this);
+		// The view tree SetContentView gave the activity.
+		public View ContentView { get; private set; }
+
+		public void SetContentView (int layoutResID) => ContentView = ResourceFiles.Inflate (this, layoutResID);
+		public void SetContentView (View view) => ContentView = view;
+		public View FindViewById (int id) => ContentView?.FindViewById (id);
+		public T FindViewById<T> (int id) where T : View => (T) FindViewById (id);
 		public bool IsFinishing { get; private set; }
 		public Application Application => Application.Instance;
 

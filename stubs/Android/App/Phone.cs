@@ -14,6 +14,10 @@ namespace Android.App
 	public static class Phone
 	{
 		static readonly List<Activity> stack = new List<Activity> ();
+		internal static readonly List<Dialog> dialogs = new List<Dialog> ();
+
+		// The native dialogs on screen, the last on top.
+		public static IReadOnlyList<Dialog> Dialogs => dialogs;
 
 		// The phone's storage: each app keeps its data in a folder under it (PHONE_HOME when set).
 		public static string DataDir => Environment.GetEnvironmentVariable ("PHONE_HOME")

@@ -11,13 +11,23 @@ namespace Android.Content
 		public const string InputMethodService = "input_method";
 		public const string CameraService = "camera";
 
+		static readonly Res.Resources resources = new Res.Resources ();
+
 		public virtual void StartActivity (Intent intent) => Android.App.Phone.StartActivity (intent);
-		public virtual object GetSystemService (string name) => null;
+		public virtual Java.Lang.Object GetSystemService (string name) => name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager () : null;
 		public virtual Context ApplicationContext => Android.App.Application.Context;
+		public virtual Res.Resources Resources => resources;
+		public virtual Res.Resources.Theme Theme { get; } = new Res.Resources.Theme ();
 	}
 
 	public class ContextWrapper : Context
 	{
+	}
+
+	public class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs (int which) { Which = which; }
+		public int Which { get; }
 	}
 
 	[Flags]

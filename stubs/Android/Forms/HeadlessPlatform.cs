@@ -37,14 +37,17 @@ namespace Xamarin.Forms.Platform.Android
 
 		public static IReadOnlyList<PendingDialog> Dialogs => dialogs;
 		public static Uri LastOpenedUri { get; internal set; }
-		public static string DataDir { get; private set; }
+		static string appName;
+
+		// The app's data folder on the phone.
+		public static string DataDir => System.IO.Path.Combine (global::Android.App.Phone.DataDir, appName);
 
 		// The page the user sees: the deepest page of the visible chain.
 		public static Page CurrentPage => visible.LastOrDefault ();
 
 		internal static void Start (string appName)
 		{
-			DataDir = System.IO.Path.Combine (global::Android.App.Phone.DataDir, appName);
+			HeadlessPlatform.appName = appName;
 			Looper.MainLooper.Queue.AddIdleHandler (new IdleHandler ());
 			MessagingCenter.Subscribe<Page, AlertArguments> (subscriber, Page.AlertSignalName, (page, a) => dialogs.Add (new PendingDialog {
 				Page = page, Title = a.Title, Message = a.Message,

@@ -67,3 +67,12 @@ namespace Java.Util
 		public long Time { get; }
 	}
 }
+
+namespace Java.Net
+{
+	public class SocketException : Java.IO.IOException
+	{
+		public SocketException () { }
+		public SocketException (string message) : base (message) { }
+	}
+}

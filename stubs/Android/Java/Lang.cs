@@ -28,6 +28,17 @@ namespace Java.Lang
 			GC.SuppressFinalize (this);
 		}
 		protected virtual void Dispose (bool disposing) { Handle = IntPtr.Zero; }
+
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+		public static explicit operator string (Object value) => value?.ToString ();
+	}
+
+	[Register ("java/lang/String", DoNotGenerateAcw = true)]
+	public sealed class String : Object
+	{
+		readonly string value;
+		public String (string value) { this.value = value; }
+		public override string ToString () => value;
 	}
 
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
@@ -43,6 +54,7 @@ namespace Java.Lang
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
 		public void Dispose () { Handle = IntPtr.Zero; }
+		public void PrintStackTrace () => Console.Error.WriteLine (this);
 	}
 
 	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
@@ -51,6 +63,24 @@ namespace Java.Lang
 		public Exception () { }
 		public Exception (string message) : base (message) { }
 		protected Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	public class RuntimeException : Exception
+	{
+		public RuntimeException () { }
+		public RuntimeException (string message) : base (message) { }
+	}
+
+	public class IllegalArgumentException : RuntimeException
+	{
+		public IllegalArgumentException () { }
+		public IllegalArgumentException (string message) : base (message) { }
+	}
+
+	public class IllegalStateException : RuntimeException
+	{
+		public IllegalStateException () { }
+		public IllegalStateException (string message) : base (message) { }
 	}
 
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]

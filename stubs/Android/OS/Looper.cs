@@ -12,6 +12,7 @@ namespace Android.OS
 		readonly object gate = new object ();
 		readonly List<(DateTime due, long seq, Action action)> queue = new List<(DateTime, long, Action)> ();
 		long seq;
+		bool idle;
 		Thread thread;
 
 		Looper () { Queue = new MessageQueue (); }
@@ -43,13 +44,12 @@ namespace Android.OS
 				queue.RemoveAll (q => q.action == action);
 		}
 
-		// The next action due, or null when none is due before until. Once the queue runs dry the
-		// idle handlers run, outside the lock, before the thread waits.
+		// The next action due, or null when none is due before until. When the queue runs dry the
+		// idle handlers run once, outside the lock (handed back as the action), before the thread waits.
 		Action Next (DateTime until)
 		{
-			bool idleDone = false;
-			while (true) {
-				lock (gate) {
+			lock (gate) {
+				while (true) {
 					var now = DateTime.UtcNow;
 					int best = -1;
 					for (int i = 0; i < queue.Count; i++)
@@ -58,18 +58,17 @@ namespace Android.OS
 					if (best >= 0 && queue [best].due <= now) {
 						var action = queue [best].action;
 						queue.RemoveAt (best);
+						idle = false;
 						return action;
 					}
-					if (idleDone) {
-						if (now >= until)
-							return null;
-						var wake = best >= 0 && queue [best].due < until ? queue [best].due : until;
-						Monitor.Wait (gate, wake - now);
-						continue;
+					if (!idle) {
+						idle = true;
+						return Queue.Idle;
 					}
+					if (now >= until)
+						return null;
+					Monitor.Wait (gate, (best >= 0 && queue [best].due < until ? queue [best].due : until) - now);
 				}
-				Queue.Idle ();
-				idleDone = true;
 			}
 		}
 

@@ -1,0 +1,44 @@
+// Part of the phone stand-in: the apps installed on it, the settings that point them at the server
+// replacements on this machine (each kept when already set), and the phone's own data file.
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using Newtonsoft.Json.Linq;
+
+namespace Device
+{
+	public static class Apps
+	{
+		public static readonly string[] Names = { "fenviTix" };
+
+		static readonly Dictionary<string, string> settings = new Dictionary<string, string> {
+			["FENVITIX_BRIDGE_URL"] = "http://127.0.0.1:5080/Do/AppBridge",
+			["FENVITIX_DIRECT_URL"] = "http://127.0.0.1:5080/Do",
+			["MIXPANEL_URL"] = "http://127.0.0.1:5080/track/?data=",
+			["PHONE_DATA"] = Path.Combine (AppContext.BaseDirectory, "phone.json"),
+		};
+
+		public static void Configure (string app)
+		{
+			foreach (var (name, value) in settings)
+				if (Environment.GetEnvironmentVariable (name) == null)
+					Environment.SetEnvironmentVariable (name, value);
+		}
+
+		// Starts the app's launcher activity, as tapping its icon does.
+		public static void Launch (string app)
+		{
+			var launcher = Assembly.Load (app + ".Droid").GetTypes ()
+				.Single (t => t.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true);
+			Phone.StartActivity (new Intent (null, launcher));
+		}
+
+		public static void SetPhoneData (string key, string value)
+		{
+			var path = Environment.GetEnvironmentVariable ("PHONE_DATA");
+			var data = File.Exists (path) ? JObject.Parse (File.ReadAllText (path)) : new JObject ();
+			data [key] = value;
+			File.WriteAllText (path, data.ToString ());
+		}
+	}
+}

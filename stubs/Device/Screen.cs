@@ -1,0 +1,261 @@
+// Part of the phone stand-in (stubs/Device): the phone's screen as text, and the user's hand on it.
+// On top: an open dialog (a Forms alert, action sheet or prompt, or a native AlertDialog); else the
+// top activity: a Forms activity shows the Forms page on screen (its named elements with their text,
+// list rows, toolbar items; the flyout when it is open), a native one its views by id name.
+// Targets are found by name (x:Name, view id), by "list#row", or by text.
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.Views;
+using AlertDialog = Android.App.AlertDialog;
+using EditText = Android.Widget.EditText;
+using TextView = Android.Widget.TextView;
+using ImageView = Android.Widget.ImageView;
+using VideoView = Android.Widget.VideoView;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+using FormsView = Xamarin.Forms.View;
+using NativeView = Android.Views.View;
+
+namespace Device
+{
+	public sealed class Item
+	{
+		public string Name, Kind, Text;
+		public int Depth;
+		public Action Tap, Pull, Enter;
+		public Action<string> Type;
+
+		public override string ToString () =>
+			new string (' ', Depth * 2) + (Name != null ? $"[{Name}] " : "") + Kind + (string.IsNullOrEmpty (Text) ? "" : $" \"{Text}\"");
+	}
+
+	public static class Screen
+	{
+		public static bool FormsOnTop => Phone.Top is FormsAppCompatActivity;
+
+		public static string Describe ()
+		{
+			var text = new StringBuilder ();
+			var top = Phone.Top;
+			if (top == null)
+				return "== (no app running) ==";
+			if (FormsOnTop) {
+				var page = ShownPage ();
+				text.AppendLine ($"== {top.GetType ().Name} · {page?.GetType ().Name} \"{page?.Title}\" ==");
+			} else
+				text.AppendLine ($"== {top.GetType ().Name} ==");
+			if (Acr.UserDialogs.UserDialogs.Instance is Acr.UserDialogs.UserDialogs { IsLoading: true })
+				text.AppendLine ("(loading…)");
+			foreach (var item in Items ())
+				text.AppendLine (item.ToString ());
+			foreach (var dialog in DialogItems ())
+				text.AppendLine (dialog.ToString ());
+			return text.ToString ().TrimEnd ();
+		}
+
+		// The page the user sees: the open flyout, else the deepest page on screen.
+		static Page ShownPage ()
+		{
+			var page = HeadlessPlatform.CurrentPage;
+			for (var p = page; p != null; p = p.Parent as Page)
+				if (p is MasterDetailPage { IsPresented: true } flyout)
+					return Deepest (flyout.Master);
+			return page;
+		}
+
+		static Page Deepest (Page page) => page is IPageContainer<Page> c && c.CurrentPage != null ? Deepest (c.CurrentPage) : page;
+
+		static IEnumerable<Item> DialogItems ()
+		{
+			foreach (var d in HeadlessPlatform.Dialogs)
+				yield return new Item { Kind = "DIALOG", Text = string.Join (" / ", new [] { d.Title, d.Message }.Where (s => !string.IsNullOrEmpty (s))) + $"  buttons: {string.Join (", ", d.Buttons)}" };
+			foreach (var d in Phone.Dialogs.OfType<AlertDialog> ())
+				yield return new Item { Kind = "DIALOG", Text = $"{d.Title} / {d.Message}  buttons: {string.Join (", ", d.Buttons)}" };
+		}
+
+		public static List<Item> Items ()
+		{
+			var items = new List<Item> ();
+			if (FormsOnTop) {
+				var page = ShownPage ();
+				if (page != null) {
+					var names = new Dictionary<object, string> (ReferenceEqualityComparer.Instance);
+					foreach (var t in page.ToolbarItems)
+						items.Add (new Item { Kind = "ToolbarItem", Text = t.Text, Tap = ((IMenuItemController) t).Activate });
+					Walk (page, 0, items, names);
+				}
+			} else if (Phone.Top?.ContentView is NativeView root)
+				Walk (root, 0, items);
+			return items;
+		}
+
+		static void AddNames (object owner, Dictionary<object, string> names)
+		{
+			if (owner.GetType ().Assembly == typeof (Element).Assembly)
+				return;
+			for (var t = owner.GetType (); t != null && t.Assembly != typeof (Element).Assembly; t = t.BaseType)
+				foreach (var f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (typeof (Element).IsAssignableFrom (f.FieldType) && f.GetValue (owner) is Element e && !names.ContainsKey (e) && !f.Name.Contains ('<'))
+						names [e] = f.Name;
+		}
+
+		static void Walk (Element e, int depth, List<Item> items, Dictionary<object, string> names)
+		{
+			if (e is VisualElement { IsVisible: false })
+				return;
+			AddNames (e, names);
+			names.TryGetValue (e, out var name);
+			var item = new Item { Name = name, Depth = depth, Kind = e.GetType ().Name };
+			var tap = TapOf (e);
+			switch (e) {
+			case Label l: item.Text = l.Text ?? l.FormattedText?.ToString (); break;
+			case Button b: item.Text = b.Text; tap = b.SendClicked; break;
+			case ImageButton b: item.Text = Source (b.Source); tap = b.SendClicked; break;
+			case Entry en: item.Text = en.Text ?? $"({en.Placeholder})"; item.Type = s => en.Text = s; item.Enter = en.SendCompleted; break;
+			case Editor ed: item.Text = ed.Text ?? $"({ed.Placeholder})"; item.Type = s => ed.Text = s; item.Enter = ed.SendCompleted; break;
+			case SearchBar sb: item.Text = sb.Text ?? $"({sb.Placeholder})"; item.Type = s => sb.Text = s; item.Enter = sb.OnSearchButtonPressed; break;
+			case Switch sw: item.Text = sw.IsToggled ? "on" : "off"; tap = () => sw.IsToggled = !sw.IsToggled; break;
+			case CheckBox cb: item.Text = cb.IsChecked ? "checked" : "unchecked"; tap = () => cb.IsChecked = !cb.IsChecked; break;
+			case Picker p: item.Text = $"{p.SelectedItem} of {string.Join ("|", p.Items)}"; item.Type = s => p.SelectedIndex = p.Items.IndexOf (s); break;
+			case Image i: item.Text = Source (i.Source); break;
+			case WebView w: item.Text = w.Source is HtmlWebViewSource h ? Plain (h.Html) : (w.Source as UrlWebViewSource)?.Url; break;
+			case ListView lv: ListRows (lv, name ?? "list", depth, items, names); return;
+			}
+			item.Tap = tap;
+			bool shown = item.Name != null || item.Text != null || item.Tap != null;
+			if (shown)
+				items.Add (item);
+			foreach (var child in ((IElementController) e).LogicalChildren)
+				if (!(child is Page))
+					Walk (child, shown ? depth + 1 : depth, items, names);
+			if (e is ContentPage cp && cp.Content != null && !((IElementController) e).LogicalChildren.Contains (cp.Content))
+				Walk (cp.Content, depth, items, names);
+		}
+
+		static void ListRows (ListView lv, string name, int depth, List<Item> items, Dictionary<object, string> names)
+		{
+			var rows = ((ITemplatedItemsView<Cell>) lv).TemplatedItems;
+			items.Add (new Item { Name = name, Depth = depth, Kind = "ListView", Text = $"{rows.Count} rows", Pull = lv.IsPullToRefreshEnabled ? () => { lv.IsRefreshing = true; lv.SendRefreshing (); } : null });
+			for (int i = 0; i < rows.Count; i++) {
+				var cell = rows [i];
+				int index = i;
+				AddNames (cell, names);
+				var row = new Item { Name = $"{name}#{i}", Depth = depth + 1, Kind = cell.GetType ().Name, Tap = () => lv.NotifyRowTapped (index, cell) };
+				var inner = new List<Item> ();
+				if (cell is TextCell tc)
+					row.Text = string.Join (" · ", new [] { tc.Text, tc.Detail }.Where (s => !string.IsNullOrEmpty (s)));
+				else if (cell is ViewCell vc && vc.View != null) {
+					Walk (vc.View, depth + 2, inner, names);
+					row.Text = string.Join (" · ", inner.Where (x => !string.IsNullOrEmpty (x.Text) && x.Type == null).Select (x => x.Text).Take (6));
+				}
+				items.Add (row);
+				foreach (var action in cell.ContextActions)
+					items.Add (new Item { Name = $"{name}#{i}:{action.Text}", Depth = depth + 2, Kind = "MenuItem", Tap = ((IMenuItemController) action).Activate });
+				items.AddRange (inner.Where (x => x.Name != null || x.Tap != null || x.Type != null));
+			}
+		}
+
+		static Action TapOf (Element e)
+		{
+			for (var v = e as FormsView; v != null; v = v.Parent as FormsView) {
+				var g = v.GestureRecognizers.OfType<TapGestureRecognizer> ().FirstOrDefault ();
+				if (g != null) {
+					var target = v;
+					return () => g.SendTapped (target);
+				}
+				if (v != e)
+					break;
+			}
+			return null;
+		}
+
+		static string Source (ImageSource s) => s switch {
+			FileImageSource f => f.File,
+			UriImageSource u => u.Uri?.ToString (),
+			null => null,
+			_ => s.GetType ().Name,
+		};
+
+		static string Plain (string html)
+		{
+			var text = System.Text.RegularExpressions.Regex.Replace (System.Net.WebUtility.HtmlDecode (System.Text.RegularExpressions.Regex.Replace (html ?? "", "<[^>]+>", " ")), @"\s+", " ").Trim ();
+			return text.Length > 160 ? text.Substring (0, 160) + "…" : text;
+		}
+
+		static void Walk (NativeView v, int depth, List<Item> items)
+		{
+			if (v.Visibility != ViewStates.Visible)
+				return;
+			var asm = Phone.Top.GetType ().Assembly;
+			var name = v.Id > 0 ? ResourceFiles.Name (asm, "Id", v.Id) ?? "#" + v.Id : null;
+			var item = new Item { Name = name, Depth = depth, Kind = v.GetType ().Name, Tap = () => v.PerformClick () };
+			switch (v) {
+			case EditText t: item.Text = string.IsNullOrEmpty (t.Text) ? $"({t.Hint})" : t.Text; item.Type = s => t.Text = s; break;
+			case TextView t: item.Text = t.Text; break;
+			case ImageView i: item.Text = i.ImageBitmap != null ? "(picture)" : i.ImageResource != 0 ? ResourceFiles.Name (asm, "Drawable", i.ImageResource) : null; break;
+			case VideoView vv: item.Text = $"{vv.VideoUri} {(vv.IsPlaying ? "playing" : "stopped")}"; break;
+			case Android.Support.V4.Widget.SwipeRefreshLayout s: item.Pull = s.PerformRefresh; break;
+			}
+			if (name != null || item.Text != null)
+				items.Add (item);
+			else
+				depth--;
+			if (v is ViewGroup g)
+				for (int i = 0; i < g.ChildCount; i++)
+					Walk (g.GetChildAt (i), depth + 1, items);
+		}
+
+		static Item Find (string target)
+		{
+			var items = Items ();
+			return items.FirstOrDefault (i => i.Name == target)
+				?? items.FirstOrDefault (i => i.Text == target && (i.Tap != null || i.Type != null))
+				?? items.FirstOrDefault (i => i.Text != null && i.Text.Contains (target, StringComparison.OrdinalIgnoreCase) && (i.Tap != null || i.Type != null))
+				?? throw new ArgumentException ($"nothing called \"{target}\" on screen");
+		}
+
+		// Taps a dialog's button when a dialog is open, else the target on screen.
+		public static void Tap (string target)
+		{
+			var forms = HeadlessPlatform.Dialogs.LastOrDefault ();
+			if (forms != null) {
+				forms.Answer (target);
+				return;
+			}
+			var native = Phone.Dialogs.OfType<AlertDialog> ().LastOrDefault ();
+			if (native != null) {
+				native.Press (target);
+				return;
+			}
+			(Find (target).Tap ?? throw new ArgumentException ($"\"{target}\" can't be tapped")) ();
+		}
+
+		public static void Type (string target, string text)
+		{
+			var prompt = HeadlessPlatform.Dialogs.LastOrDefault (d => d.TakesText);
+			if (prompt != null) {
+				prompt.Answer (target, text);
+				return;
+			}
+			(Find (target).Type ?? throw new ArgumentException ($"can't type into \"{target}\"")) (text);
+		}
+
+		public static void Enter (string target) => (Find (target).Enter ?? throw new ArgumentException ($"\"{target}\" takes no enter")) ();
+		public static void Pull (string target) => (Find (target).Pull ?? throw new ArgumentException ($"\"{target}\" can't be pulled")) ();
+
+		// Opens or closes the flyout menu of the page on screen.
+		public static void Menu ()
+		{
+			for (Element p = HeadlessPlatform.CurrentPage; p != null; p = p.Parent)
+				if (p is MasterDetailPage flyout) {
+					flyout.IsPresented = !flyout.IsPresented;
+					return;
+				}
+			throw new ArgumentException ("no menu on this page");
+		}
+
+		public static void Back () => Phone.Back ();
+	}
+}
