@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Local;
 using Lib;
-using Local.Code.App;
 using RestService;
 
 namespace Local

@@ -1,4 +1,3 @@
-using AiForms.Layouts;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -907,7 +906,7 @@ namespace Local
         {
             if (App.App0 == "QA")
             {
-                await ChatListGet(Chat);
+                await ChatListStr(Chat);
             }
             else
             {

@@ -1,5 +1,6 @@
 using System;
 using Xamarin.Forms;
+using EditorB = Plugin_iOSEditorExtensions.EditorB;
 
 namespace Local
 {

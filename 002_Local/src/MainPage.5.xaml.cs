@@ -9,7 +9,6 @@ using EditorB = Plugin_iOSEditorExtensions.EditorB;
 
 namespace Local
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class MainPage : ContentPage
 	{
 		/// <summary>

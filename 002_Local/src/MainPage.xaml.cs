@@ -6,14 +6,12 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.IO;
-using AiForms.Layouts;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using Plugin.Contacts;
 using Plugin.Contacts.Abstractions;
 using Amazon.S3;
 using Amazon.S3.Model;
-using Stormlion.PhotoBrowser;
 using Lib;
 
 namespace Local {
@@ -85,7 +83,7 @@ namespace Local {
       base.OnAppearing ();
       App.NewMainF = false;
       // Safe-area top inset applies only on iOS 11 and above. -1 is passed otherwise.
-      App.PageOnAppearing(this, Device.RuntimePlatform == "iOS" && Lib.Lib.VersionCompare(Xamarin.Essentials.DeviceInfo.VersionString, "11.0") >= 0 ? base.On<Xamarin.Forms.PlatformConfiguration.iOS>().SafeAreaInsets().Top : -1,
+      App.PageOnAppearing(this, Device.RuntimePlatform == "iOS" && Lib.Lib.VersionCompare(Xamarin.Essentials.DeviceInfo.VersionString, "11.0") >= 0 ? Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page.SafeAreaInsets(base.On<Xamarin.Forms.PlatformConfiguration.iOS>()).Top : -1,
                                 NewMainImage, NewNoteImage, null, TabbarGrid, EntryGrid, null);
       // The entry sits 52 above the bottom margin when collapsed. EntryFocused raises it to 130
       // when expanded. Either is 266 more while a picked image preview is shown.

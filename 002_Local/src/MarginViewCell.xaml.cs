@@ -13,7 +13,6 @@ using Plugin.InAppBilling;
 using Plugin.Contacts.Abstractions;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
-using Plugin.Badge.Abstractions;
 
 namespace Local
 {

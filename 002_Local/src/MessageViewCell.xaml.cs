@@ -1,5 +1,4 @@
 using Plugin.Media;
-using S3.Lib;
 using System;
 using System.IO;
 using Xamarin.Essentials;
@@ -191,8 +190,8 @@ namespace Local
 
         private void UserImageTapped(object Sender, EventArgs Args)
         {
-            // While the photo library is in action mode, taps are ignored.
-            if (DependencyService.Get<IPhotoLibrary>().ActionMode())
+            // While the platform reports action mode, taps are ignored.
+            if (DependencyService.Get<Interface0>().ActionMode())
             {
                 return;
             }
@@ -206,7 +205,7 @@ namespace Local
 
         private void UserLabelTapped(object Sender, EventArgs Args)
         {
-            if (DependencyService.Get<IPhotoLibrary>().ActionMode())
+            if (DependencyService.Get<Interface0>().ActionMode())
             {
                 return;
             }
@@ -220,7 +219,7 @@ namespace Local
 
         private void UserPhotoStackLayoutTapped(object Sender, EventArgs Args)
         {
-            if (DependencyService.Get<IPhotoLibrary>().ActionMode())
+            if (DependencyService.Get<Interface0>().ActionMode())
             {
                 return;
             }
@@ -242,7 +241,7 @@ namespace Local
             {
                 return;
             }
-            if (DependencyService.Get<IPhotoLibrary>().ActionMode())
+            if (DependencyService.Get<Interface0>().ActionMode())
             {
                 return;
             }
@@ -279,7 +278,7 @@ namespace Local
 
         private void ImageStackLayoutTapped(object Sender, EventArgs Args)
         {
-            if (DependencyService.Get<IPhotoLibrary>().ActionMode())
+            if (DependencyService.Get<Interface0>().ActionMode())
             {
                 return;
             }
@@ -291,7 +290,7 @@ namespace Local
 
         private void LikeImageTapped(object Sender, EventArgs Args)
         {
-            if (DependencyService.Get<IPhotoLibrary>().ActionMode())
+            if (DependencyService.Get<Interface0>().ActionMode())
             {
                 return;
             }

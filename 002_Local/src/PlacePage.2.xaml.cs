@@ -12,7 +12,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Local
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class PlacePage : ContentPage
 	{
 		public async Task ListGetInvite(bool RequeryF,bool SelectF)

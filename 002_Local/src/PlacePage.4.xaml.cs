@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Local
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PlacePage : ContentPage
     {
         private Grid PageGrid;

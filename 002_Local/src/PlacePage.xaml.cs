@@ -167,7 +167,7 @@ namespace Local {
 		}
 		void ListListViewTapped(Object Sender,EventArgs Args) {
 			AppLib.HapticLight();
-			((ListView)Sender).SelectedItem=null;
+			((Xamarin.Forms.ListView)Sender).SelectedItem=null;
 		}
 		private void LabelSet() {
 			// The OK bar shows only for a pushed page in the plain list with no sub-mode active.

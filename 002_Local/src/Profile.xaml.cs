@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Plugin.Media.Abstractions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using static Local.AppLib;
@@ -98,7 +99,7 @@ namespace Local
                 TabStackLayout,
                 200,
                 BlurStackLayout,
-                App.HeightTitleTab
+                App.HeightTitleTab, null, 0
             );
             ProfileLib0 = new ProfileLib(
                 PageLib0,

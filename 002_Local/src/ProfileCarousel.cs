@@ -25,9 +25,9 @@ namespace Local
             // Ignores page changes raised while the constructor adds children.
             if (!BegF) return;
 
-            // Goes back only when this carousel is the current Menu.Mdtl and the snapshot page is
-            // showing.
-            if (Menu.Mdtl == App.ProfileCarousel0)
+            // Goes back only when this carousel is the current App.Menu0.Detail and the snapshot
+            // page is showing.
+            if (App.Menu0.Detail == App.ProfileCarousel0)
                 if (Children.IndexOf(CurrentPage) == 0)
                     if (AppLib.PopBackChk() == "b")
                         Menu.GoBack();

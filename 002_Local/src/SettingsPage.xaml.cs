@@ -286,7 +286,7 @@ namespace Local
                     {
 	                    ProfileImage0.Source = ImageSource.FromStream(() => { return MediaFile0[i].GetStream(); });
 	                    App.ProfilePage0.ProfileImage0.Source = ImageSource.FromStream(() => { return MediaFile0[i].GetStream(); });
-                        FileName = Media.FileGet(MediaFile0[i]);
+                        FileName = Media.FileGet(MediaFile0[i], 0, App.SizeImageWidthSmall);
                     }
                     else
                     {
