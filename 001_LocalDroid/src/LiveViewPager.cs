@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Support.V4.View;
 using Android.Views;
-using Com.Google.Android.Exoplayer2 .UI;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;

@@ -6,7 +6,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Support.V4.View;
-using Android.Text;
 using Android.Views;
 using Android.Widget;
 using Com.Google.Android.Exoplayer2;
@@ -17,7 +16,6 @@ using Com.Google.Android.Exoplayer2.Trackselection;
 using Com.Google.Android.Exoplayer2.Upstream;
 using Com.Google.Android.Exoplayer2.Util;
 using Java.Lang;
-using Java.Util.Concurrent;
 using Local.Helpers;
 
 namespace Local.Droid

@@ -5,7 +5,6 @@ namespace Local.Droid
 	/// <summary>
 	///  Generated class containing all constants related to Android resources.
 	/// </summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource
 	{
 		public partial class Style

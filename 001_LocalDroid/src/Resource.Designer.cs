@@ -6,6 +6,158 @@ namespace Local.Droid {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
     public partial class Resource {
         
+        public class Animation {
+            
+            // aapt resource value: 0x7f040000
+            public const int anim_heart = 2130968576;
+            
+            static Animation() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Animation() {
+            }
+        }
+        
+        public class Drawable {
+            
+            // aapt resource value: 0x7f020000
+            public const int area_active = 2130837504;
+            
+            // aapt resource value: 0x7f020001
+            public const int area_active2 = 2130837505;
+            
+            // aapt resource value: 0x7f020002
+            public const int arrow_activeW = 2130837506;
+            
+            // aapt resource value: 0x7f020003
+            public const int arrow_activeW2 = 2130837507;
+            
+            // aapt resource value: 0x7f020004
+            public const int IconStatusFullscreen = 2130837508;
+            
+            // aapt resource value: 0x7f020005
+            public const int IconStatusPlay = 2130837509;
+            
+            // aapt resource value: 0x7f020006
+            public const int IconVisible1 = 2130837510;
+            
+            // aapt resource value: 0x7f020007
+            public const int ImageArrowBackB = 2130837511;
+            
+            // aapt resource value: 0x7f020008
+            public const int ImageArrowBackW = 2130837512;
+            
+            // aapt resource value: 0x7f020009
+            public const int ImageFavorite = 2130837513;
+            
+            // aapt resource value: 0x7f02000a
+            public const int ImageFavorite1 = 2130837514;
+            
+            // aapt resource value: 0x7f02000b
+            public const int ImageFlower3 = 2130837515;
+            
+            // aapt resource value: 0x7f02000c
+            public const int ImageFlower5 = 2130837516;
+            
+            // aapt resource value: 0x7f02000d
+            public const int ImageHeart3 = 2130837517;
+            
+            // aapt resource value: 0x7f02000e
+            public const int ImageHeart5 = 2130837518;
+            
+            // aapt resource value: 0x7f02000f
+            public const int ImageJoinLock = 2130837519;
+            
+            // aapt resource value: 0x7f020010
+            public const int ImageJoinUnLock = 2130837520;
+            
+            // aapt resource value: 0x7f020011
+            public const int ImageMenuB = 2130837521;
+            
+            // aapt resource value: 0x7f020012
+            public const int ImageMenuW = 2130837522;
+            
+            // aapt resource value: 0x7f020013
+            public const int ImageMessageLock = 2130837523;
+            
+            // aapt resource value: 0x7f020014
+            public const int ImageMessageUnLock = 2130837524;
+            
+            // aapt resource value: 0x7f020015
+            public const int ImageStream = 2130837525;
+            
+            // aapt resource value: 0x7f020016
+            public const int ImageStreamClose = 2130837526;
+            
+            // aapt resource value: 0x7f020017
+            public const int ImageStreamOpen = 2130837527;
+            
+            // aapt resource value: 0x7f020018
+            public const int ImageStreamW = 2130837528;
+            
+            // aapt resource value: 0x7f020019
+            public const int ImageSwicthB = 2130837529;
+            
+            // aapt resource value: 0x7f02001a
+            public const int ImageSwicthW = 2130837530;
+            
+            // aapt resource value: 0x7f02001b
+            public const int ImageTabNote = 2130837531;
+            
+            // aapt resource value: 0x7f02001c
+            public const int ImageTabNoteActive = 2130837532;
+            
+            // aapt resource value: 0x7f02001d
+            public const int ImageTabPlace = 2130837533;
+            
+            // aapt resource value: 0x7f02001e
+            public const int ImageTabPlace2 = 2130837534;
+            
+            // aapt resource value: 0x7f02001f
+            public const int ImageTabProfile = 2130837535;
+            
+            // aapt resource value: 0x7f020020
+            public const int ImageTabProfile2 = 2130837536;
+            
+            // aapt resource value: 0x7f020021
+            public const int ImageTaglineOff = 2130837537;
+            
+            // aapt resource value: 0x7f020022
+            public const int ImageTaglineOn = 2130837538;
+            
+            // aapt resource value: 0x7f020023
+            public const int ImageTileLive = 2130837539;
+            
+            // aapt resource value: 0x7f020024
+            public const int ImageTileRecordOn = 2130837540;
+            
+            // aapt resource value: 0x7f020025
+            public const int Rectangle67 = 2130837541;
+            
+            // aapt resource value: 0x7f020026
+            public const int Rectangle68 = 2130837542;
+            
+            // aapt resource value: 0x7f020027
+            public const int Rectangle682 = 2130837543;
+            
+            // aapt resource value: 0x7f020028
+            public const int Rectangle69 = 2130837544;
+            
+            // aapt resource value: 0x7f020029
+            public const int stateImageTrendingLive = 2130837545;
+            
+            // aapt resource value: 0x7f02002a
+            public const int t150 = 2130837546;
+            
+            static Drawable() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Drawable() {
+            }
+        }
+        
         public class Id {
             
             // aapt resource value: 0x7f0e0056
@@ -103,6 +255,9 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e015d
             public const int NoteImageView = 2131624285;
+            
+            // aapt resource value: 0x7f0e0199
+            public const int OpenUserId = 2131624345;
             
             // aapt resource value: 0x7f0e015f
             public const int PlaceImageView = 2131624287;
@@ -269,6 +424,12 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e003f
             public const int auto = 2131623999;
             
+            // aapt resource value: 0x7f0e0171
+            public const int backImageView = 2131624305;
+            
+            // aapt resource value: 0x7f0e0170
+            public const int backLinearLayout = 2131624304;
+            
             // aapt resource value: 0x7f0e00e0
             public const int backgroundView = 2131624160;
             
@@ -308,6 +469,15 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e009f
             public const int buttonPanel = 2131624095;
             
+            // aapt resource value: 0x7f0e016a
+            public const int cameraRelativeLayout = 2131624298;
+            
+            // aapt resource value: 0x7f0e016b
+            public const int cameraRelativeLayout1 = 2131624299;
+            
+            // aapt resource value: 0x7f0e0196
+            public const int cameraView = 2131624342;
+            
             // aapt resource value: 0x7f0e011c
             public const int cancel_action = 2131624220;
             
@@ -338,8 +508,17 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e007e
             public const int clip_vertical = 2131624062;
             
+            // aapt resource value: 0x7f0e0173
+            public const int closeImageView = 2131624307;
+            
+            // aapt resource value: 0x7f0e0172
+            public const int closeLinearLayout = 2131624306;
+            
             // aapt resource value: 0x7f0e005d
             public const int collapseActionView = 2131624029;
+            
+            // aapt resource value: 0x7f0e0181
+            public const int contactsTextView = 2131624321;
             
             // aapt resource value: 0x7f0e00d3
             public const int container = 2131624147;
@@ -367,6 +546,12 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e009c
             public const int default_activity_button = 2131624092;
+            
+            // aapt resource value: 0x7f0e0183
+            public const int descriptionEditText = 2131624323;
+            
+            // aapt resource value: 0x7f0e0184
+            public const int descriptionImageView = 2131624324;
             
             // aapt resource value: 0x7f0e00d6
             public const int design_bottom_sheet = 2131624150;
@@ -539,6 +724,9 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e00ae
             public const int group_divider = 2131624110;
             
+            // aapt resource value: 0x7f0e0182
+            public const int hashTextView = 2131624322;
+            
             // aapt resource value: 0x7f0e0005
             public const int home = 2131623941;
             
@@ -566,11 +754,23 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e0125
             public const int info = 2131624229;
             
+            // aapt resource value: 0x7f0e0194
+            public const int infoTextView = 2131624340;
+            
             // aapt resource value: 0x7f0e0084
             public const int italic = 2131624068;
             
+            // aapt resource value: 0x7f0e0198
+            public const int itemTextView = 2131624344;
+            
             // aapt resource value: 0x7f0e0000
             public const int item_touch_helper_previous_elevation = 2131623936;
+            
+            // aapt resource value: 0x7f0e017b
+            public const int joinLinearLayout = 2131624315;
+            
+            // aapt resource value: 0x7f0e0178
+            public const int joinLockImageView = 2131624312;
             
             // aapt resource value: 0x7f0e006a
             public const int labeled = 2131624042;
@@ -596,6 +796,12 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e009d
             public const int list_item = 2131624093;
             
+            // aapt resource value: 0x7f0e0174
+            public const int logoImageView = 2131624308;
+            
+            // aapt resource value: 0x7f0e0175
+            public const int logoTextView = 2131624309;
+            
             // aapt resource value: 0x7f0e012d
             public const int main_appbar = 2131624237;
             
@@ -614,8 +820,35 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e011e
             public const int media_actions = 2131624222;
             
+            // aapt resource value: 0x7f0e016f
+            public const int menuImageView = 2131624303;
+            
+            // aapt resource value: 0x7f0e016e
+            public const int menuLinearLayout = 2131624302;
+            
             // aapt resource value: 0x7f0e00c9
             public const int message = 2131624137;
+            
+            // aapt resource value: 0x7f0e018d
+            public const int messageCloseImageView = 2131624333;
+            
+            // aapt resource value: 0x7f0e0189
+            public const int messageEditText = 2131624329;
+            
+            // aapt resource value: 0x7f0e0188
+            public const int messageListView = 2131624328;
+            
+            // aapt resource value: 0x7f0e018c
+            public const int messageLockImageView = 2131624332;
+            
+            // aapt resource value: 0x7f0e018b
+            public const int messageNewImageView = 2131624331;
+            
+            // aapt resource value: 0x7f0e0187
+            public const int messageRelativeLayout = 2131624327;
+            
+            // aapt resource value: 0x7f0e018a
+            public const int messageSendImageView = 2131624330;
             
             // aapt resource value: 0x7f0e0055
             public const int middle = 2131624021;
@@ -776,11 +1009,17 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e005f
             public const int never = 2131624031;
             
+            // aapt resource value: 0x7f0e0191
+            public const int newNoteImageView = 2131624337;
+            
             // aapt resource value: 0x7f0e003b
             public const int none = 2131623995;
             
             // aapt resource value: 0x7f0e0043
             public const int normal = 2131624003;
+            
+            // aapt resource value: 0x7f0e0190
+            public const int noteImageView = 2131624336;
             
             // aapt resource value: 0x7f0e0127
             public const int notification_background = 2131624231;
@@ -812,6 +1051,15 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e0074
             public const int pin = 2131624052;
             
+            // aapt resource value: 0x7f0e0192
+            public const int placeImageView = 2131624338;
+            
+            // aapt resource value: 0x7f0e0193
+            public const int profileImageView = 2131624339;
+            
+            // aapt resource value: 0x7f0e0197
+            public const int profileImageView0 = 2131624343;
+            
             // aapt resource value: 0x7f0e0006
             public const int progress_circular = 2131623942;
             
@@ -820,6 +1068,12 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e00b4
             public const int radio = 2131624116;
+            
+            // aapt resource value: 0x7f0e0186
+            public const int recordLinearLayout = 2131624326;
+            
+            // aapt resource value: 0x7f0e0185
+            public const int recordLinearLayout1 = 2131624325;
             
             // aapt resource value: 0x7f0e0071
             public const int right = 2131624049;
@@ -887,6 +1141,9 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e00c7
             public const int search_voice_btn = 2131624135;
             
+            // aapt resource value: 0x7f0e017c
+            public const int selectLinearLayout = 2131624316;
+            
             // aapt resource value: 0x7f0e00c8
             public const int select_dialog_listview = 2131624136;
             
@@ -910,6 +1167,9 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e0049
             public const int showTitle = 2131624009;
+            
+            // aapt resource value: 0x7f0e016c
+            public const int showViewPager = 2131624300;
             
             // aapt resource value: 0x7f0e0164
             public const int sliding_tabs = 2131624292;
@@ -956,6 +1216,12 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e011d
             public const int status_bar_latest_event_content = 2131624221;
             
+            // aapt resource value: 0x7f0e018f
+            public const int streamImageView = 2131624335;
+            
+            // aapt resource value: 0x7f0e0168
+            public const int streamRelativeLayout = 2131624296;
+            
             // aapt resource value: 0x7f0e0077
             public const int stretch = 2131624055;
             
@@ -968,8 +1234,17 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e0093
             public const int surface_view = 2131624083;
             
+            // aapt resource value: 0x7f0e017a
+            public const int switchImageView = 2131624314;
+            
+            // aapt resource value: 0x7f0e0179
+            public const int switchRelativeLayout = 2131624313;
+            
             // aapt resource value: 0x7f0e0044
             public const int tabMode = 2131624004;
+            
+            // aapt resource value: 0x7f0e018e
+            public const int tabbarLinearLayout = 2131624334;
             
             // aapt resource value: 0x7f0e001e
             public const int tag_transition_group = 2131623966;
@@ -979,6 +1254,18 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e0020
             public const int tag_unhandled_key_listeners = 2131623968;
+            
+            // aapt resource value: 0x7f0e017d
+            public const int taglineImageView = 2131624317;
+            
+            // aapt resource value: 0x7f0e017f
+            public const int taglineTextView = 2131624319;
+            
+            // aapt resource value: 0x7f0e0180
+            public const int taglineTextView1 = 2131624320;
+            
+            // aapt resource value: 0x7f0e017e
+            public const int taglineTextView2 = 2131624318;
             
             // aapt resource value: 0x7f0e0021
             public const int text = 2131623969;
@@ -1010,6 +1297,9 @@ namespace Local.Droid {
             // aapt resource value: 0x7f0e0094
             public const int texture_view = 2131624084;
             
+            // aapt resource value: 0x7f0e0169
+            public const int tileRelativeLayout = 2131624297;
+            
             // aapt resource value: 0x7f0e0123
             public const int time = 2131624227;
             
@@ -1018,6 +1308,12 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e00ad
             public const int titleDividerNoCustom = 2131624109;
+            
+            // aapt resource value: 0x7f0e0176
+            public const int titleRelativeLayout = 2131624310;
+            
+            // aapt resource value: 0x7f0e0177
+            public const int titleTextView = 2131624311;
             
             // aapt resource value: 0x7f0e00ab
             public const int title_template = 2131624107;
@@ -1030,6 +1326,9 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e00aa
             public const int topPanel = 2131624106;
+            
+            // aapt resource value: 0x7f0e016d
+            public const int topRelativeLayout = 2131624301;
             
             // aapt resource value: 0x7f0e00d5
             public const int touch_outside = 2131624149;
@@ -1075,6 +1374,9 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f0e0095
             public const int when_playing = 2131624085;
+            
+            // aapt resource value: 0x7f0e0195
+            public const int whiteRelativeLayout = 2131624341;
             
             // aapt resource value: 0x7f0e003e
             public const int wide = 2131623998;
@@ -1279,6 +1581,9 @@ namespace Local.Droid {
             
             // aapt resource value: 0x7f03001b
             public const int abc_tooltip = 2130903067;
+            
+            // aapt resource value: 0x7f03005f
+            public const int activity_stream = 2130903135;
             
             // aapt resource value: 0x7f03001c
             public const int BottomTabLayout = 2130903068;

@@ -14,9 +14,13 @@ namespace Local
 {
 	public class App : Xamarin.Forms.Application
 	{
-		public static bool DebugF, TestF, DelayF, LoginF, PermissionF, NewEventF, NewMainF, NewNoteF;
-		public static int AdminLevel, UserLevel, UserLevel1, GoF1 = -1;
+		public static bool DebugF, TestF, DelayF, LoginF, PermissionF, NewEventF, NewMainF, NewNoteF, CameraBegF;
+		public static int AdminLevel, UserLevel, UserLevel1, GoF1 = -1, CameraBegI;
 		public static string App0 = "Local", BackF = "0", GoF = "", UserId = "", UserName = "", UserPhoto = "", Password = "", Company = "";
+		/// <summary>
+		/// A tapped push notification: NotificationReceivedOpenedF "o" and the chat id it opens.
+		/// </summary>
+		public static string NotificationReceivedOpenedF = "", NotificationData = "";
 		/// <summary>
 		/// The Key of the generic SQL methods and the purchase payload; a placeholder like
 		/// Constants.KeyService.
@@ -39,6 +43,25 @@ namespace Local
 		/// at the foot of the page and is lifted by BottomMargin into view.
 		/// </summary>
 		public static double Top, BottomMargin = -HeightTabbar;
+		/// <summary>
+		/// The stream screen's top inset, in dp and in px, and the sizes of its overlay in px (DimA),
+		/// a row per item: 0 date header, 1 counters, 2 user block, 3 play icon, 4 record badge,
+		/// 5 live icon, 6 ad (columns 0 and 1 its close image). Columns: left, right and top margin
+		/// in a tile (0-2) and on a full page (3-5), width (6; the header's is the screen's less
+		/// it) and height (7).
+		/// </summary>
+		public static double TopStream, TopPx;
+		public static int[,] DimA = new int[7, 8];
+		static readonly int[,] DimDp =
+		{
+			{ 0, 0, 0, 12, 0, 60, 24, 20 },
+			{ 4, 0, 4, 12, 0, 84, 0, 24 },
+			{ 4, 0, 0, 12, 0, 0, 24, 60 },
+			{ 0, 4, 4, 0, 12, 60, 24, 24 },
+			{ 0, 4, 32, 0, 12, 90, 40, 16 },
+			{ 0, 0, 0, 0, 0, 0, 28, 16 },
+			{ 24, 24, 0, 0, 0, 0, 300, 250 }
+		};
 		public const double SizeImageWidthSmall = 384, SizeUserPhotoWidthLarge = 384, SizeUserPhotoWidthSmall = 96;
 
 		/// <summary>
@@ -230,6 +253,18 @@ namespace Local
 			var ModalStack = Menu0?.Detail?.Navigation.ModalStack;
 			var Shown = ModalStack?.Count > 0 ? ModalStack.Last() : Menu0?.Detail;
 			return page == (Shown is CarouselPage Carousel ? Carousel.CurrentPage : Shown);
+		}
+
+		/// <summary>
+		/// The stream screen's PageOnAppearing: its top inset (the safe area, else the Notch
+		/// setting) and the overlay sizes at this screen's density.
+		/// </summary>
+		public static void PageOnAppearingStream(int safeAreaTop)
+		{
+			TopStream = safeAreaTop > 0 ? safeAreaTop : (string)SettingsA[6, 3] == "1" ? 30 : 0;
+			TopPx = AppLib.ConvertPxDp((int)TopStream);
+			for (int i = 0; i < DimA.GetLength(0); i++)
+				for (int j = 0; j < DimA.GetLength(1); j++) DimA[i, j] = AppLib.ConvertPxDp(DimDp[i, j]);
 		}
 
 		/// <summary>

@@ -29,10 +29,28 @@ namespace Local
 		public static int PushBackI => BackA.Count - 1;
 		public static int MetricDisplayWidth => (int)Device.Info.ScaledScreenSize.Width;
 		public static int MetricDisplayHeight => (int)Device.Info.ScaledScreenSize.Height;
+		public static int MetricDisplayWidthPixel => (int)Device.Info.PixelScreenSize.Width;
+		public static int MetricDisplayHeightPixel => (int)Device.Info.PixelScreenSize.Height;
+		public static double MetricDisplayRatio => (double)MetricDisplayHeightPixel / MetricDisplayWidthPixel;
+
+		/// <summary>
+		/// Pixels of Dp density-independent units at this screen's density; ConvertDpPx the reverse.
+		/// </summary>
+		public static int ConvertPxDp(int Dp) => (int)(Dp * Device.Info.ScalingFactor);
+		public static int ConvertDpPx(int Px) => (int)(Px / Device.Info.ScalingFactor);
 
 		public static void PushBack(string F)
 		{
 			BackA.Add(F);
+		}
+
+		/// <summary>
+		/// With RepeatF false, a code already on top is not pushed again (PushBack1).
+		/// </summary>
+		public static void PushBack(string F, bool RepeatF)
+		{
+			if (RepeatF) PushBack(F);
+			else PushBack1(F);
 		}
 
 		/// <summary>

@@ -55,6 +55,15 @@ namespace Lib
 		}
 
 		/// <summary>
+		/// Field Col of a pipe-separated string: ("a|b|c", 1) gives "b"; "" past the end.
+		/// </summary>
+		public static string StrPck(string Data, int Col)
+		{
+			var A = (Data ?? "").Split('|');
+			return Col < A.Length ? A[Col] : "";
+		}
+
+		/// <summary>
 		/// Column Col of the first row of a row set ("[r]" between rows, "[c]" between columns).
 		/// </summary>
 		public static string StrPckSep(string Data, int Col)

@@ -423,7 +423,7 @@ public static class LiveLib
         TileHeightMax = (int) (TileHeightAvg * 1.75);
     }
 
-    public static void TileDimGet(ref int Width, ref int Height)
+    public static void TileDimGet(out int Width, out int Height)
     {
         int Percent;
 
@@ -472,7 +472,7 @@ public static class LiveLib
 
         for (int I = 0; I < TileX; I++)
         {
-            TileDimGet(ref W, ref H);
+            TileDimGet(out W, out H);
 
             if ((TileA[I].t == 1) || (TileA[I].t1 == 1))
             {

@@ -17,6 +17,13 @@ namespace Local
 	}
 
 	/// <summary>
+	/// An empty page that the stream screen pushes over the Forms pages while it is in front.
+	/// </summary>
+	public class BlankPage : ContentPage
+	{
+	}
+
+	/// <summary>
 	/// First page of the profile carousel; the stream screen puts its snapshot in it.
 	/// </summary>
 	public class SnapshotPage : ContentPage

@@ -9,7 +9,7 @@ namespace Device
 {
 	public static class Apps
 	{
-		public static readonly string[] Names = { "fenviTix" };
+		public static readonly string[] Names = { "fenviTix", "Local" };
 
 		static readonly Dictionary<string, string> settings = new Dictionary<string, string> {
 			["FENVITIX_BRIDGE_URL"] = "http://127.0.0.1:5080/Do/AppBridge",

@@ -1,7 +1,8 @@
 // Part of the phone stand-in (stubs/Device): the phone's screen as text, and the user's hand on it.
 // On top: an open dialog (a Forms alert, action sheet or prompt, or a native AlertDialog); else the
 // top activity: a Forms activity shows the Forms page on screen (its named elements with their text,
-// list rows, toolbar items; the flyout when it is open), a native one its views by id name.
+// list rows, toolbar items; the flyout when it is open), a native one its views by id name; then
+// the last toast and what went to other apps.
 // Targets are found by name (x:Name, view id), by "list#row", or by text.
 using System.Reflection;
 using System.Text;
@@ -12,6 +13,7 @@ using EditText = Android.Widget.EditText;
 using TextView = Android.Widget.TextView;
 using ImageView = Android.Widget.ImageView;
 using VideoView = Android.Widget.VideoView;
+using AdapterView = Android.Widget.AdapterView;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
@@ -33,7 +35,10 @@ namespace Device
 
 	public static class Screen
 	{
-		public static bool FormsOnTop => Phone.Top is FormsAppCompatActivity;
+		// A Forms activity shows Forms pages unless it set a native content view (as Local's Stream does).
+		static int otherAppsShown;
+
+		public static bool FormsOnTop => Phone.Top is FormsAppCompatActivity && Phone.Top.ContentView == null;
 
 		public static string Describe ()
 		{
@@ -50,6 +55,12 @@ namespace Device
 				text.AppendLine ("(loading…)");
 			foreach (var item in Items ())
 				text.AppendLine (item.ToString ());
+			if (Phone.LastToast != null)
+				text.AppendLine ($"(toast: {Phone.LastToast})");
+			Phone.LastToast = null;
+			foreach (var opened in Phone.OtherApps.Skip (otherAppsShown))
+				text.AppendLine ($"(opened: {opened})");
+			otherAppsShown = Phone.OtherApps.Count;
 			foreach (var dialog in DialogItems ())
 				text.AppendLine (dialog.ToString ());
 			return text.ToString ().TrimEnd ();
@@ -124,6 +135,8 @@ namespace Device
 			case ListView lv: ListRows (lv, name ?? "list", depth, items, names); return;
 			}
 			item.Tap = tap;
+			if (e is VisualElement { IsEnabled: false })
+				item.Kind += " (disabled)";
 			bool shown = item.Name != null || item.Text != null || item.Tap != null;
 			if (shown)
 				items.Add (item);
@@ -190,7 +203,7 @@ namespace Device
 				return;
 			var asm = Phone.Top.GetType ().Assembly;
 			var name = v.Id > 0 ? ResourceFiles.Name (asm, "Id", v.Id) ?? "#" + v.Id : null;
-			var item = new Item { Name = name, Depth = depth, Kind = v.GetType ().Name, Tap = () => v.PerformClick () };
+			var item = new Item { Name = name, Depth = depth, Kind = v.GetType ().Name, Tap = () => Touch (v) };
 			switch (v) {
 			case EditText t: item.Text = string.IsNullOrEmpty (t.Text) ? $"({t.Hint})" : t.Text; item.Type = s => t.Text = s; break;
 			case TextView t: item.Text = t.Text; break;
@@ -207,6 +220,24 @@ namespace Device
 					Walk (g.GetChildAt (i), depth + 1, items);
 		}
 
+		// A finger on the view: the touch reaches the innermost view there (down through first
+		// children), then its parents until one takes it; on a list view's row it is an item click.
+		static void Touch (NativeView v)
+		{
+			while (v is ViewGroup g && !(g is AdapterView) && g.GetChildAt (0) is NativeView { Visibility: ViewStates.Visible } child)
+				v = child;
+			MotionEvent Event (MotionEventActions action) => MotionEvent.Obtain (0, Environment.TickCount64, action, 0, 0, MetaKeyStates.None);
+			for (; v != null; v = v.Parent)
+				if (v.Parent is AdapterView list) {
+					int row = Enumerable.Range (0, list.ChildCount).First (i => list.GetChildAt (i) == v);
+					list.PerformItemClick (v, row, row);
+					return;
+				} else if (v.DispatchTouchEvent (Event (MotionEventActions.Down))) {
+					v.DispatchTouchEvent (Event (MotionEventActions.Up));
+					return;
+				}
+		}
+
 		static Item Find (string target)
 		{
 			var items = Items ();
@@ -220,11 +251,14 @@ namespace Device
 		public static void Tap (string target)
 		{
 			var forms = HeadlessPlatform.Dialogs.LastOrDefault ();
+			var native = Phone.Dialogs.OfType<AlertDialog> ().LastOrDefault ();
+			var buttons = forms?.Buttons ?? native?.Buttons;
+			if (buttons != null && !buttons.Contains (target))
+				throw new ArgumentException ($"a dialog is open: tap one of its buttons ({string.Join (", ", buttons)})");
 			if (forms != null) {
 				forms.Answer (target);
 				return;
 			}
-			var native = Phone.Dialogs.OfType<AlertDialog> ().LastOrDefault ();
 			if (native != null) {
 				native.Press (target);
 				return;
@@ -248,6 +282,11 @@ namespace Device
 		// Opens or closes the flyout menu of the page on screen.
 		public static void Menu ()
 		{
+			if (!FormsOnTop) {
+				// A native screen's menu is its button whose id names a menu.
+				(Items ().FirstOrDefault (i => i.Name?.StartsWith ("menu", StringComparison.OrdinalIgnoreCase) == true)?.Tap ?? throw new ArgumentException ("no menu on this page")) ();
+				return;
+			}
 			for (Element p = HeadlessPlatform.CurrentPage; p != null; p = p.Parent)
 				if (p is MasterDetailPage flyout) {
 					flyout.IsPresented = !flyout.IsPresented;

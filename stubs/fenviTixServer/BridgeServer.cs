@@ -58,7 +58,7 @@ namespace FenviTixServer
 				Image (path, context.Response);
 			else if (path.StartsWith ("/track"))
 				lock (Store)
-					Store.Events.Add (JObject.Parse (Encoding.UTF8.GetString (Convert.FromBase64String (request.QueryString ["data"]))));
+					Store.Events.Add (JObject.Parse (Encoding.UTF8.GetString (Convert.FromBase64String (Uri.UnescapeDataString (request.Url.Query.Split ("data=") [1])))));
 			else
 				context.Response.StatusCode = 404;
 		}

@@ -58,17 +58,17 @@ namespace FenviTixServer
 					return Fail ("UserNotFound", "No user has this e-mail address.");
 				Mails.Add ($"{method}: {c ["request"]}");
 				return Ok (new JObject ());
+			case "AppSetFile": {   // the file's model and id tell whose it is (ServerRequestService sends no session)
+				var file = new StoredFile { Id = NewId (), Model = (string) c ["model"], ModelId = (string) c ["modelId"], Field = (string) c ["field"], MimeType = (string) c ["mimetype"] };
+				Files.Add (file);
+				return Ok (file.Id);
+			}
 			}
 			var user = session != null && Sessions.TryGetValue (session, out var id) ? UserById (id) : null;
 			if (user == null)
 				return Fail ("LoginRequired", "The session is unknown or has ended.");
 			string me = (string) user ["id"];
 			switch (method) {
-			case "AppSetFile": {
-				var file = new StoredFile { Id = NewId (), Model = (string) c ["model"], ModelId = (string) c ["modelId"], Field = (string) c ["field"], MimeType = (string) c ["mimetype"] };
-				Files.Add (file);
-				return Ok (file.Id);
-			}
 			case "AppChangePassword":
 				user ["password"] = (string) c ["password"];
 				return Ok (new JObject ());

@@ -30,6 +30,7 @@ namespace Android.App
 		public void SetContentView (int layoutResID) => ContentView = ResourceFiles.Inflate (this, layoutResID);
 		public void SetContentView (View view) => ContentView = view;
 		public View FindViewById (int id) => ContentView?.FindViewById (id);
+		public View CurrentFocus => ContentView?.FindFocus ();
 		public T FindViewById<T> (int id) where T : View => (T) FindViewById (id);
 		public bool IsFinishing { get; private set; }
 		public Application Application => Application.Instance;
@@ -43,6 +44,7 @@ namespace Android.App
 		protected virtual void OnDestroy () { }
 		protected virtual void OnNewIntent (Intent intent) { }
 		public virtual void OnBackPressed () => Finish ();
+		public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig) { }
 
 		public virtual void Finish ()
 		{
@@ -53,6 +55,8 @@ namespace Android.App
 		}
 
 		public void StartActivity (Type type) => StartActivity (new Intent (this, type));
+
+		public void Recreate () => Phone.Recreate (this);
 
 		public void RunOnUiThread (Action action)
 		{

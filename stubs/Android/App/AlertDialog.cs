@@ -26,7 +26,8 @@ namespace Android.App
 	public class AlertDialog : Dialog
 	{
 		public const int ButtonPositive = -1;
-		readonly List<(string text, EventHandler<DialogClickEventArgs> handler)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)> ();
+		public const int ButtonNegative = -2;
+		readonly List<(string text, EventHandler<DialogClickEventArgs> handler, int which)> buttons = new List<(string, EventHandler<DialogClickEventArgs>, int)> ();
 
 		public string Title { get; private set; }
 		public string Message { get; private set; }
@@ -34,14 +35,15 @@ namespace Android.App
 
 		public void SetTitle (string title) => Title = title;
 		public void SetMessage (string message) => Message = message;
-		public void SetButton (string text, EventHandler<DialogClickEventArgs> handler) => buttons.Add ((text, handler));
+		public void SetButton (string text, EventHandler<DialogClickEventArgs> handler) => buttons.Add ((text, handler, ButtonPositive));
+		public void SetButton2 (string text, EventHandler<DialogClickEventArgs> handler) => buttons.Add ((text, handler, ButtonNegative));
 
 		// The user presses the button with this text: the dialog closes and its handler runs.
 		public void Press (string text)
 		{
 			var button = buttons.Find (b => b.text == text);
 			Dismiss ();
-			button.handler?.Invoke (this, new DialogClickEventArgs (ButtonPositive));
+			button.handler?.Invoke (this, new DialogClickEventArgs (button.which));
 		}
 
 		public class Builder : Java.Lang.Object

@@ -2,10 +2,13 @@
 // runs each activity's lifecycle on the UI loop (Looper.MainLooper) as Android would: a started
 // activity is created and resumed above the one that started it, which pauses and stops; a finished
 // one is destroyed and the one below resumes; ReorderToFront brings an existing one back with
-// OnNewIntent. stubs/Device and the tests drive it.
+// OnNewIntent; an intent for another app (no activity class of this app) is recorded as opened.
+// It keeps what the user granted the app, the last toast, and what went to other apps.
+// stubs/Device and the tests drive it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
 
@@ -26,10 +29,27 @@ namespace Android.App
 		public static IReadOnlyList<Activity> Activities => stack;
 		public static Activity Top => stack.Count > 0 ? stack [stack.Count - 1] : null;
 
+		// The last toast shown, and what the apps handed to other apps (share sheet, mail, SMS, settings).
+		public static string LastToast { get; set; }
+		public static List<string> OtherApps { get; } = new List<string> ();
+
+		public static Task OpenOtherApp (string what)
+		{
+			OtherApps.Add (what);
+			return Task.CompletedTask;
+		}
+
+		// The user's answers to permission requests: true granted, false denied.
+		public static Dictionary<string, bool> Permissions { get; } = new Dictionary<string, bool> ();
+
 		public static void StartActivity (Intent intent) => new Handler ().Post (() => Launch (intent));
 
 		static void Launch (Intent intent)
 		{
+			if (intent.Component == null) {
+				OpenOtherApp ($"{intent.Action} {intent.Data}");
+				return;
+			}
 			var previous = Top;
 			var existing = (intent.Flags & ActivityFlags.ReorderToFront) != 0 ? stack.LastOrDefault (a => a.GetType () == intent.Component) : null;
 			if (existing != null && existing == previous) {
@@ -56,6 +76,18 @@ namespace Android.App
 			}
 			previous?.PerformStop ();
 		}
+
+		// The activity is destroyed and a new one of its class, with its intent, takes its place.
+		internal static void Recreate (Activity activity) => new Handler ().Post (() => {
+			activity.PerformPause ();
+			activity.PerformStop ();
+			activity.PerformDestroy ();
+			var again = (Activity) Activator.CreateInstance (activity.GetType ());
+			again.Intent = activity.Intent;
+			stack [stack.IndexOf (activity)] = again;
+			again.PerformCreate ();
+			again.PerformResume ();
+		});
 
 		internal static void Finish (Activity activity) => new Handler ().Post (() => {
 			bool wasTop = activity == Top;

@@ -1,7 +1,8 @@
 // Part of the Mono.Android stand-in: the app's resources as a phone's package would hold them. Ids
 // come from the app's Resource designer class (Resource.Id, .Layout, .Drawable); layouts are the
 // app's Resources/layout/*.xml files, embedded in its assembly as "layout/<Name>.xml". Inflating
-// builds the views the file names, with their id, text, hint, image, visibility and layout params.
+// builds the views the file names, with their id, text, hint, image, background, visibility and
+// layout params.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +18,8 @@ namespace Android.App
 	{
 		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 
-		static Assembly AppAssembly (Context context) => context.GetType ().Assembly;
+		// The app a context belongs to: an activity's own assembly, else the app on the phone.
+		static Assembly AppAssembly (Context context) => (context as Activity ?? Phone.Activities.FirstOrDefault ())?.GetType ().Assembly;
 
 		static IEnumerable<FieldInfo> Fields (Assembly assembly, string kind) =>
 			assembly.GetTypes ().Where (t => t.Name == "Resource").SelectMany (t => t.GetNestedTypes ())
@@ -41,6 +43,15 @@ namespace Android.App
 				return Build (context, assembly, XDocument.Load (stream).Root, null);
 		}
 
+		// A drawable resource: an XML <shape> (embedded as "drawable/<Name>.xml") is a GradientDrawable.
+		public static Android.Graphics.Drawables.Drawable Drawable (Context context, int id)
+		{
+			var assembly = AppAssembly (context);
+			using (var stream = assembly.GetManifestResourceStream ($"drawable/{Name (assembly, "Drawable", id)}.xml"))
+				return stream != null && XDocument.Load (stream).Root.Name.LocalName == "shape"
+					? new Android.Graphics.Drawables.GradientDrawable () : new Android.Graphics.Drawables.Drawable ();
+		}
+
 		static View Build (Context context, Assembly assembly, XElement element, ViewGroup parent)
 		{
 			var type = ViewType (element.Name.LocalName);
@@ -56,6 +67,8 @@ namespace Android.App
 				text.Text = Attr ("text") ?? "";
 				text.Hint = Attr ("hint");
 			}
+			if (Ref ("background", "drawable") is string background)
+				view.SetBackgroundResource (Value (assembly, "Drawable", background));
 			if (view is Android.Widget.ImageView image && Ref ("src", "drawable") is string src)
 				image.SetImageResource (Value (assembly, "Drawable", src));
 			if (parent != null) {

@@ -14,10 +14,13 @@ namespace Android.Content
 		static readonly Res.Resources resources = new Res.Resources ();
 
 		public virtual void StartActivity (Intent intent) => Android.App.Phone.StartActivity (intent);
-		public virtual Java.Lang.Object GetSystemService (string name) => name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager () : null;
+		public virtual Java.Lang.Object GetSystemService (string name) =>
+			name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager () : name == CameraService ? new Android.Hardware.Camera2.CameraManager () : (Java.Lang.Object) null;
 		public virtual Context ApplicationContext => Android.App.Application.Context;
 		public virtual Res.Resources Resources => resources;
 		public virtual Res.Resources.Theme Theme { get; } = new Res.Resources.Theme ();
+		public virtual Res.AssetManager Assets { get; } = new Res.AssetManager ();
+		public virtual string PackageName => GetType ().Assembly.GetName ().Name;
 	}
 
 	public class ContextWrapper : Context
@@ -45,8 +48,11 @@ namespace Android.Content
 
 		public Intent () { }
 		public Intent (Context packageContext, Type type) { Component = type; }
+		public Intent (string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 
 		public Type Component { get; }
+		public string Action { get; }
+		public Android.Net.Uri Data { get; }
 		public ActivityFlags Flags { get; set; }
 		public Bundle Extras => extras;
 

@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms' Android platform (Xamarin.Forms.Platform.Android.dll): Forms.Init and
-// the activity that loads a Forms application, on the phone stand-in. Nothing is drawn: the
-// HeadlessPlatform keeps the page state that a renderer would, and stubs/Device prints it.
+// the activity that loads a Forms application, on the phone stand-in, and native views put in Forms
+// layouts (ToView). Nothing is drawn: the HeadlessPlatform keeps the page state that a renderer
+// would, and stubs/Device prints it.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -50,6 +51,8 @@ namespace Xamarin.Forms.Platform.Android
 		protected override void OnStart ()
 		{
 			base.OnStart ();
+			if (application != null)
+				HeadlessPlatform.Show (true);
 			if (application == null || started)
 				return;
 			started = true;
@@ -63,11 +66,11 @@ namespace Xamarin.Forms.Platform.Android
 				application?.SendResume ();
 		}
 
-		// The back key goes to the Forms pages first: the top modal page, else the main page and the
-		// pages it holds; when none of them takes it, the activity closes.
+		// The back key goes to the loaded app's Forms pages first: the top modal page, else the main
+		// page and the pages it holds; when none of them takes it, the activity closes.
 		public override void OnBackPressed ()
 		{
-			var app = Xamarin.Forms.Application.Current;
+			var app = application;
 			var modal = app?.NavigationProxy.ModalStack.LastOrDefault ();
 			if (modal != null) {
 				if (!modal.SendBackButtonPressed ())
@@ -78,10 +81,29 @@ namespace Xamarin.Forms.Platform.Android
 				base.OnBackPressed ();
 		}
 
+		protected override void OnStop ()
+		{
+			if (application != null)
+				HeadlessPlatform.Show (false);
+			base.OnStop ();
+		}
+
 		protected override void OnPause ()
 		{
 			application?.SendSleep ();
 			base.OnPause ();
 		}
+	}
+
+	// A native view placed in a Forms layout.
+	public class NativeViewWrapper : Xamarin.Forms.View
+	{
+		public NativeViewWrapper (global::Android.Views.View nativeView) { NativeView = nativeView; }
+		public global::Android.Views.View NativeView { get; }
+	}
+
+	public static class LayoutExtensions
+	{
+		public static Xamarin.Forms.View ToView (this global::Android.Views.View view) => new NativeViewWrapper (view);
 	}
 }

@@ -34,6 +34,7 @@ namespace Xamarin.Forms.Platform.Android
 		internal static readonly List<PendingDialog> dialogs = new List<PendingDialog> ();
 		static readonly object subscriber = new object ();
 		static List<Page> visible = new List<Page> ();
+		static bool shown = true;
 
 		public static IReadOnlyList<PendingDialog> Dialogs => dialogs;
 		public static Uri LastOpenedUri { get; internal set; }
@@ -82,19 +83,31 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
-		// Brings Appearing/Disappearing and platform-enabling in line with what is on screen now.
+		// Brings Appearing/Disappearing and platform-enabling in line with what is on screen now, again
+		// while a page's Appearing changes what is on screen (a page that pops itself, say).
 		public static void Update ()
 		{
-			var app = Application.Current;
-			var top = app?.NavigationProxy.ModalStack.LastOrDefault () ?? app?.MainPage;
-			var now = Chain (top).ToList ();
-			foreach (var page in visible.AsEnumerable ().Reverse ().Where (p => !now.Contains (p)))
-				page.SendDisappearing ();
-			visible = now;
-			foreach (var page in now) {
-				page.IsPlatformEnabled = true;
-				page.SendAppearing ();
+			for (int pass = 0; pass < 10; pass++) {
+				var app = Application.Current;
+				var top = app?.NavigationProxy.ModalStack.LastOrDefault () ?? app?.MainPage;
+				var now = shown ? Chain (top).ToList () : new List<Page> ();
+				if (now.SequenceEqual (visible))
+					return;
+				foreach (var page in visible.AsEnumerable ().Reverse ().Where (p => !now.Contains (p)))
+					page.SendDisappearing ();
+				visible = now;
+				foreach (var page in now) {
+					page.IsPlatformEnabled = true;
+					page.SendAppearing ();
+				}
 			}
+		}
+
+		// The Forms activity is covered by another activity, or back on screen.
+		internal static void Show (bool show)
+		{
+			shown = show;
+			Update ();
 		}
 
 		sealed class IdleHandler : Java.Lang.Object, MessageQueue.IIdleHandler

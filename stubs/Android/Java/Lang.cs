@@ -95,6 +95,11 @@ namespace Java.Lang
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	public class Thread : Object
+	{
+		public static void Sleep (long time) => System.Threading.Thread.Sleep ((int) time);
+	}
+
 	[Register ("java/lang/Short", DoNotGenerateAcw = true)]
 	public sealed class Short : Object
 	{

@@ -11,4 +11,20 @@ namespace Android.OS
 		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
 		internal void PutAll (Bundle other) { foreach (var kv in other.values) values [kv.Key] = kv.Value; }
 	}
+
+	public enum BuildVersionCodes { P = 28, Pie = 28, Tiramisu = 33 }
+
+	// The phone runs Android 13.
+	public static class Build
+	{
+		public static class VERSION
+		{
+			public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+		}
+
+		public static class VersionCodes
+		{
+			public const BuildVersionCodes P = BuildVersionCodes.P;
+		}
+	}
 }

@@ -49,6 +49,12 @@ namespace Android.Runtime
 		public bool DoNotGenerateAcw { get; set; }
 	}
 
+	// Ids of library resources are the app's own here: there is nothing to update.
+	public static class ResourceIdManager
+	{
+		public static void UpdateIdValues () { }
+	}
+
 	public static class JNINativeWrapper
 	{
 		public static Delegate CreateDelegate (Delegate dlg) => dlg;

@@ -1,6 +1,6 @@
-// Plain stand-in of android.view: views keep their state (id, text, visibility, tag, layout params,
-// children) and raise their events when the phone's user acts on them (PerformClick...). Nothing is
-// drawn or measured: sizes stay 0.
+// Plain stand-in of android.view: views keep their state (id, text, visibility, tags, focus, layout
+// params, background, children) and raise their events when the phone's user acts on them
+// (PerformClick, DispatchTouchEvent, focus...). Nothing is drawn or measured: sizes stay 0.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,11 +37,103 @@ namespace Android.Views
 		public ViewTreeObserver ViewTreeObserver => observer ?? (observer = new ViewTreeObserver ());
 
 		public event EventHandler Click;
+		public event EventHandler<TouchEventArgs> Touch;
+		public event EventHandler<LongClickEventArgs> LongClick;
+		public event EventHandler<FocusChangeEventArgs> FocusChange;
+		public event EventHandler<ScrollChangeEventArgs> ScrollChange;
 
 		public bool PerformClick ()
 		{
 			Click?.Invoke (this, EventArgs.Empty);
 			return Click != null;
+		}
+
+		public bool PerformLongClick ()
+		{
+			var args = new LongClickEventArgs (true);
+			LongClick?.Invoke (this, args);
+			return LongClick != null && args.Handled;
+		}
+
+		// A touch goes to the Touch listeners first; when none takes it, to OnTouchEvent.
+		public virtual bool DispatchTouchEvent (MotionEvent e)
+		{
+			var args = new TouchEventArgs (true, e);
+			Touch?.Invoke (this, args);
+			return Touch != null && args.Handled || OnTouchEvent (e);
+		}
+
+		// A tap (the finger lifted) clicks a clickable view.
+		public virtual bool OnTouchEvent (MotionEvent e) =>
+			e.Action == MotionEventActions.Up ? PerformClick () : Clickable || Click != null;
+
+		readonly Dictionary<int, Java.Lang.Object> tags = new Dictionary<int, Java.Lang.Object> ();
+		public Java.Lang.Object GetTag (int key) => tags.TryGetValue (key, out var tag) ? tag : null;
+		public void SetTag (int key, Java.Lang.Object tag) => tags [key] = tag;
+
+		public bool IsFocused { get; private set; }
+		public bool HasFocus => FindFocus () != null;
+		public virtual View FindFocus () => IsFocused ? this : null;
+
+		public bool RequestFocus ()
+		{
+			if (IsFocused)
+				return true;
+			RootView.FindFocus ()?.ClearFocus ();
+			IsFocused = true;
+			FocusChange?.Invoke (this, new FocusChangeEventArgs (true));
+			return true;
+		}
+
+		public void ClearFocus ()
+		{
+			if (!IsFocused)
+				return;
+			IsFocused = false;
+			FocusChange?.Invoke (this, new FocusChangeEventArgs (false));
+		}
+
+		public float Alpha { get; set; } = 1;
+		public float X { get; set; }
+		public float GetX () => X;
+		public void SetX (float x) => X = x;
+		public bool Enabled { get; set; } = true;
+		public bool Clickable { get; set; }
+		public bool LongClickable { get; set; }
+		public bool ClipToOutline { get; set; }
+		public StatusBarVisibility SystemUiVisibility { get; set; }
+		public Android.Graphics.Drawables.Drawable Background { get; set; }
+		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable background) => Background = background;
+		public void SetBackgroundColor (Android.Graphics.Color color) => Background = new Android.Graphics.Drawables.ColorDrawable (color);
+		public void SetBackgroundResource (int resid) => Background = Android.App.ResourceFiles.Drawable (Context, resid);
+		public Android.Views.Animations.Animation Animation { get; private set; }
+		public void StartAnimation (Android.Views.Animations.Animation animation) => Animation = animation;
+
+		// Nothing is drawn: the drawing cache is an empty picture.
+		public bool DrawingCacheEnabled { get; set; }
+		public Android.Graphics.Bitmap DrawingCache => DrawingCacheEnabled ? new Android.Graphics.Bitmap (new byte [0]) : null;
+
+		public class TouchEventArgs : EventArgs
+		{
+			public TouchEventArgs (bool handled, MotionEvent e) { Handled = handled; Event = e; }
+			public bool Handled { get; set; }
+			public MotionEvent Event { get; }
+		}
+
+		public class LongClickEventArgs : EventArgs
+		{
+			public LongClickEventArgs (bool handled) { Handled = handled; }
+			public bool Handled { get; set; }
+		}
+
+		public class FocusChangeEventArgs : EventArgs
+		{
+			public FocusChangeEventArgs (bool hasFocus) { HasFocus = hasFocus; }
+			public bool HasFocus { get; }
+		}
+
+		public class ScrollChangeEventArgs : EventArgs
+		{
 		}
 
 		public ViewPropertyAnimator Animate () => new ViewPropertyAnimator (this);
@@ -63,6 +155,14 @@ namespace Android.Views
 		public View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
 
 		public void AddView (View child) => AddView (child, -1);
+
+		public void AddView (View child, LayoutParams @params)
+		{
+			child.LayoutParameters = @params;
+			AddView (child, -1);
+		}
+
+		public override View FindFocus () => base.FindFocus () ?? children.Select (c => c.FindFocus ()).FirstOrDefault (v => v != null);
 
 		public void AddView (View child, int index)
 		{
@@ -147,8 +247,14 @@ namespace Android.Views
 		public ViewPropertyAnimator SetDuration (long duration) => this;
 	}
 
+	public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
+
+	[Flags]
+	public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, LayoutStable = 0x100, LayoutHideNavigation = 0x200, LayoutFullscreen = 0x400, Immersive = 0x800, ImmersiveSticky = 0x1000 }
+
 	public class Window : Java.Lang.Object
 	{
+		public View DecorView { get; } = new View (null);
 		public WindowManagerFlags Flags { get; private set; }
 		public void AddFlags (WindowManagerFlags flags) => Flags |= flags;
 	}

@@ -1,5 +1,6 @@
 // Plain stand-in of android.widget: the widgets keep what the app sets (text, image, adapter, video)
-// so that the phone stand-in can show it; list views build their rows from their adapter.
+// so that the phone stand-in can show it; list views build their rows from their adapter and raise
+// item clicks; a toast shown is kept on the phone.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -15,12 +16,30 @@ namespace Android.Widget
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public string Text { get; set; } = "";
 		public string Hint { get; set; }
+		public Color TextColor { get; private set; }
+		public float TextSize { get; set; } = 14;
+		public Typeface Typeface { get; set; }
+		public bool IsCursorVisible { get; private set; } = true;
+		public void SetTextColor (Color color) => TextColor = color;
+		public void SetTypeface (Typeface tf, TypefaceStyle style) => Typeface = tf;
+		public void SetCursorVisible (bool visible) => IsCursorVisible = visible;
+		public void SetHeight (int pixels) => Height = pixels;
+		public void SetWidth (int pixels) => Width = pixels;
 	}
 
 	public class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		// A tap puts the cursor in the field.
+		public override bool OnTouchEvent (MotionEvent e)
+		{
+			if (e.Action == MotionEventActions.Up)
+				RequestFocus ();
+			base.OnTouchEvent (e);
+			return true;
+		}
 	}
 
 	public class AutoCompleteTextView : EditText
@@ -47,6 +66,10 @@ namespace Android.Widget
 		// What the view shows: a drawable resource id, or a bitmap.
 		public int ImageResource { get; private set; }
 		public Bitmap ImageBitmap { get; private set; }
+		public int ImageAlpha { get; private set; } = 255;
+		public int MaxHeight { get; private set; } = int.MaxValue;
+		public void SetAlpha (int alpha) => ImageAlpha = alpha;
+		public void SetMaxHeight (int maxHeight) => MaxHeight = maxHeight;
 
 		public void SetImageResource (int resId)
 		{
@@ -94,6 +117,8 @@ namespace Android.Widget
 		}
 	}
 
+	public enum LayoutRules { AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterHorizontal = 14, CenterVertical = 15, AlignParentStart = 20, AlignParentEnd = 21 }
+
 	public class RelativeLayout : ViewGroup
 	{
 		public RelativeLayout (Context context) : base (context) { }
@@ -103,6 +128,8 @@ namespace Android.Widget
 		public new class LayoutParams : MarginLayoutParams
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
+			public List<LayoutRules> Rules { get; } = new List<LayoutRules> ();
+			public void AddRule (LayoutRules verb) => Rules.Add (verb);
 		}
 	}
 
@@ -140,11 +167,50 @@ namespace Android.Widget
 	public class AdapterView : ViewGroup
 	{
 		public AdapterView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public event EventHandler<ItemClickEventArgs> ItemClick;
+		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
+
+		// The user's tap (or long press) on an item.
+		public bool PerformItemClick (View view, int position, long id)
+		{
+			ItemClick?.Invoke (this, new ItemClickEventArgs (this, view, position, id));
+			return ItemClick != null;
+		}
+
+		public bool PerformItemLongClick (View view, int position, long id)
+		{
+			var args = new ItemLongClickEventArgs (true, this, view, position, id);
+			ItemLongClick?.Invoke (this, args);
+			return ItemLongClick != null && args.Handled;
+		}
+
+		public class ItemClickEventArgs : EventArgs
+		{
+			public ItemClickEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+			public AdapterView Parent { get; }
+			public View View { get; }
+			public int Position { get; }
+			public long Id { get; }
+		}
+
+		public class ItemLongClickEventArgs : EventArgs
+		{
+			public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
+			public bool Handled { get; set; }
+			public AdapterView Parent { get; }
+			public View View { get; }
+			public int Position { get; }
+			public long Id { get; }
+		}
 	}
 
 	public class AbsListView : AdapterView
 	{
 		public AbsListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		// The row scrolled into view last.
+		public int ScrolledTo { get; private set; }
+		public void SmoothScrollToPosition (int position) => ScrolledTo = position;
 	}
 
 	// Its children are the rows its adapter makes, remade whenever the adapter's data changes.
@@ -181,6 +247,16 @@ namespace Android.Widget
 			public Observer (ListView list) { this.list = list; }
 			public override void OnChanged () => list.Refill ();
 		}
+	}
+
+	public enum ToastLength { Short = 0, Long = 1 }
+
+	// A shown toast is the phone's last toast (Phone.LastToast).
+	public class Toast : Java.Lang.Object
+	{
+		string text;
+		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast { text = text };
+		public void Show () => Android.App.Phone.LastToast = text;
 	}
 }
 

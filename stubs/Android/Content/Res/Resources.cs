@@ -11,4 +11,9 @@ namespace Android.Content.Res
 		{
 		}
 	}
+
+	// The device configuration handed to OnConfigurationChanged.
+	public class Configuration : Java.Lang.Object
+	{
+	}
 }
