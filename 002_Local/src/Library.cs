@@ -540,8 +540,9 @@ namespace Local
 			bool result;
 			try
 			{
-				var s3Client = new Amazon.S3.AmazonS3Client(
-					new Amazon.Runtime.BasicAWSCredentials(Constants.AwsKey, Constants.AwsPass), Amazon.RegionEndpoint.USEast1);
+				var s3Client = Constants.UrlS3 == null ? new Amazon.S3.AmazonS3Client(
+					new Amazon.Runtime.BasicAWSCredentials(Constants.AwsKey, Constants.AwsPass), Amazon.RegionEndpoint.USEast1) : new Amazon.S3.AmazonS3Client(
+					new Amazon.Runtime.BasicAWSCredentials(Constants.AwsKey, Constants.AwsPass), new Amazon.S3.AmazonS3Config { ServiceURL = Constants.UrlS3, ForcePathStyle = true });
 
 				var uploadStream = new MemoryStream(ToByteArray(ImageStream0));
 				uploadStream.Position = 0;

@@ -31,7 +31,7 @@ namespace Local
         /// </summary>
         public static string KeyService = (KeyService1 + KeyService2);
 
-        public static string UrlRest1 = "https://www.chatservice.example/live_server_0";
+        public static string UrlRest1 = Environment.GetEnvironmentVariable("LOCAL_URL_REST1") ?? "https://www.chatservice.example/live_server_0";
         /// <summary>
         /// Built once from UrlRest1 in the same way, so UrlRest1 must end without a slash.
         /// </summary>
@@ -41,9 +41,13 @@ namespace Local
         public static string AwsPass = "YOUR_AWS_SECRET_KEY";
 
         public static string GoogleApi = "YOUR_GOOGLE_API_KEY";
-        public static string UrlAws = "https://s3.amazonaws.com/sample-bucket0";
-        public static string UrlAwsFile = "https://s3.amazonaws.com/sample-bucket0/file";
-        public static string UrlAwsSettings = "https://s3.amazonaws.com/sample-bucket0/settings";
+        public static string UrlAws = Environment.GetEnvironmentVariable("LOCAL_URL_AWS") ?? "https://s3.amazonaws.com/sample-bucket0";
+        public static string UrlAwsFile = UrlAws + "/file";
+        public static string UrlAwsSettings = UrlAws + "/settings";
+        /// <summary>
+        /// The S3 endpoint the uploads go to (path-style) when LOCAL_URL_S3 is set; else S3 in us-east-1.
+        /// </summary>
+        public static string UrlS3 = Environment.GetEnvironmentVariable("LOCAL_URL_S3");
         public static string UrlGooglePlace = "https://maps.googleapis.com/maps/api/place";
 
     }

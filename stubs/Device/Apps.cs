@@ -15,6 +15,9 @@ namespace Device
 			["FENVITIX_BRIDGE_URL"] = "http://127.0.0.1:5080/Do/AppBridge",
 			["FENVITIX_DIRECT_URL"] = "http://127.0.0.1:5080/Do",
 			["MIXPANEL_URL"] = "http://127.0.0.1:5080/track/?data=",
+			["LOCAL_URL_REST1"] = "http://127.0.0.1:5090/live_server_0",
+			["LOCAL_URL_AWS"] = "http://127.0.0.1:5090/windowpane0",
+			["LOCAL_URL_S3"] = "http://127.0.0.1:5090",
 			["PHONE_DATA"] = Path.Combine (AppContext.BaseDirectory, "phone.json"),
 		};
 
