@@ -7,7 +7,7 @@ using Xunit;
 
 // A phone running one app: the phone stand-in (stubs/Device) in a process of its own, as a fresh
 // start of the app is, with empty storage; the test types at it as a user would.
-sealed class PhoneProcess : IDisposable
+public sealed class PhoneProcess : IDisposable
 {
 	readonly Process process;
 	public string Home { get; } = Path.Combine (Path.GetTempPath (), "phone-" + Guid.NewGuid ().ToString ("N"));
