@@ -117,7 +117,8 @@ namespace Device
 			if (e is VisualElement { IsVisible: false })
 				return;
 			AddNames (e, names);
-			names.TryGetValue (e, out var name);
+			if (!names.TryGetValue (e, out var name))
+				name = e.AutomationId;
 			var item = new Item { Name = name, Depth = depth, Kind = e.GetType ().Name };
 			var tap = TapOf (e);
 			switch (e) {
