@@ -47,6 +47,19 @@ public class FenviTixTests : IDisposable
 		phone.Do ("tap LoginButton");
 	}
 
+	// A phone whose user signed in on the welcome page; then, if given, the menu item it opened.
+	PhoneProcess SignedIn (string name, string menuItem = null)
+	{
+		var phone = Phone ();
+		SignIn (phone, name);
+		phone.WaitFor ("UserVideoList");
+		if (menuItem != null) {
+			phone.Do ("menu");
+			phone.Do ("tap " + menuItem);
+		}
+		return phone;
+	}
+
 	[Fact]
 	public void F1_start_signs_in_the_last_user_silently ()
 	{
@@ -131,9 +144,7 @@ public class FenviTixTests : IDisposable
 	public void F5_and_F11_the_menu_opens_each_page ()
 	{
 		Register ("A");
-		using var phone = Phone ();
-		SignIn (phone, "A");
-		phone.WaitFor ("UserVideoList");
+		using var phone = SignedIn ("A");
 		foreach (var (item, page) in new [] { ("Benim profilim", "UserProfilePage"), ("En iyi 10", "Top10Page"), ("KÜNYE", "ImprintPage"), ("Veri koruma", "PrivacyDataPage"), ("Coin satın al", "InAppPurchasePage") }) {
 			phone.Do ("menu");
 			phone.Do ("tap " + item);
@@ -154,11 +165,7 @@ public class FenviTixTests : IDisposable
 	public void F6_profile_shows_the_user_and_saves_password_details_and_picture ()
 	{
 		Register ("A") ["earnedCoins"] = 7;
-		using var phone = Phone ();
-		SignIn (phone, "A");
-		phone.WaitFor ("UserVideoList");
-		phone.Do ("menu");
-		phone.Do ("tap Benim profilim");
+		using var phone = SignedIn ("A", "Benim profilim");
 		phone.WaitFor ("Kazanılan Paralar: 7");
 
 		phone.Do ("tap ChangePasswordButton");
@@ -195,11 +202,7 @@ public class FenviTixTests : IDisposable
 	{
 		var a = Register ("A");
 		Register ("B");
-		using var phone = Phone ();
-		SignIn (phone, "A");
-		phone.WaitFor ("UserVideoList");
-		phone.Do ("menu");
-		phone.Do ("tap Yayın aç");
+		using var phone = SignedIn ("A", "Yayın aç");
 		phone.WaitFor ("[btnRecord] ImageView \"watch_video\"");
 		phone.Do ("tap btnRecord");
 		phone.WaitFor ("[btnRecord] ImageView \"stop_button\"");
@@ -229,8 +232,7 @@ public class FenviTixTests : IDisposable
 		var s = Register ("S");
 		var v = Register ("V", coins: 5);
 		var conversation = Streaming ("S");
-		using var phone = Phone ();
-		SignIn (phone, "V");
+		using var phone = SignedIn ("V");
 		phone.WaitFor ("listView#0");
 		phone.Do ("tap listView#0");
 		phone.WaitFor ("== ViewVideoActivity");
@@ -263,8 +265,7 @@ public class FenviTixTests : IDisposable
 		var s = Register ("S");
 		var v = Register ("V", coins: 0);
 		Streaming ("S");
-		using var phone = Phone ();
-		SignIn (phone, "V");
+		using var phone = SignedIn ("V");
 		phone.WaitFor ("listView#0");
 		phone.Do ("tap listView#0");
 		phone.WaitFor ("== ViewVideoActivity");
@@ -282,11 +283,7 @@ public class FenviTixTests : IDisposable
 		string a = (string) Register ("A") ["id"], b = (string) Register ("B") ["id"], c = (string) Register ("C") ["id"], d = (string) Register ("D") ["id"];
 		server.Store.Donations.Add ((a, b, 5, DateTime.UtcNow.AddDays (-10)));
 		server.Store.Donations.Add ((c, d, 3, DateTime.UtcNow));
-		using var phone = Phone ();
-		SignIn (phone, "A");
-		phone.WaitFor ("UserVideoList");
-		phone.Do ("menu");
-		phone.Do ("tap En iyi 10");
+		using var phone = SignedIn ("A", "En iyi 10");
 		phone.WaitFor ("[firstnickName] Label \"D\"");          // streamers of the week
 		phone.Do ("tap WocheButton");
 		phone.WaitFor ("[firstnickName] Label \"B\"");          // streamers of the month
@@ -300,11 +297,7 @@ public class FenviTixTests : IDisposable
 	public void F10_buying_coins_goes_to_the_billing_service_which_answers_unpaid ()
 	{
 		var a = Register ("A", coins: 3);
-		using var phone = Phone ();
-		SignIn (phone, "A");
-		phone.WaitFor ("UserVideoList");
-		phone.Do ("menu");
-		phone.Do ("tap Coin satın al");
+		using var phone = SignedIn ("A", "Coin satın al");
 		phone.WaitFor ("[numberOfCoins] Label \"3\"");
 		phone.Do ("tap 100 coin");
 		phone.WaitFor ("Satın alma başarısız");
@@ -317,9 +310,7 @@ public class FenviTixTests : IDisposable
 	public void A_lost_session_is_renewed_by_signing_in_again ()
 	{
 		Register ("A") ["earnedCoins"] = 2;
-		using var phone = Phone ();
-		SignIn (phone, "A");
-		phone.WaitFor ("UserVideoList");
+		using var phone = SignedIn ("A");
 		server.Store.Sessions.Clear ();                 // the server forgets every session
 		phone.Do ("menu");
 		phone.Do ("tap Benim profilim");
