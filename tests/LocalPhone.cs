@@ -13,7 +13,18 @@ public abstract class LocalPhone : IDisposable
 		["LOCAL_URL_REST1"] = server.UrlRest1,
 		["LOCAL_URL_AWS"] = server.UrlAws,
 		["LOCAL_URL_S3"] = server.Url.TrimEnd ('/'),
+		["FCM_URL"] = server.Url + "fcm",
 	}, home);
+
+	// The trending feed, from the menu. Showing the notes page also loads its own first list, and the
+	// two loads race; the Trending tab then asks for the trending list alone.
+	protected static void Trending (PhoneProcess phone)
+	{
+		phone.Do ("menu");
+		phone.Do ("tap Streams (Trending)");
+		phone.Do ("wait 1");
+		phone.Do ("tap TabLabel1");
+	}
 
 	// A new phone whose user signs up through the app, from the menu's settings entry; the phone
 	// then shows the settings page the sign-up was asked for.

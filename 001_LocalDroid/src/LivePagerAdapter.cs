@@ -8,7 +8,8 @@ namespace Local.Droid
 {
     /// <summary>
     /// The watching pager's pages: LiveViewPager.Count positions, each shown by the slot of Pages
-    /// that holds it (Page.Position); a position no slot holds yet is an empty view.
+    /// that holds it (Page.Position); a position no slot holds yet is an empty view. In the feed ("v")
+    /// a slot whose note ran out (Index -1) holds nothing; a single chat's slot has no note index.
     /// </summary>
     public class LivePagerAdapter : PagerAdapter
     {
@@ -29,7 +30,7 @@ namespace Local.Droid
 
         public override Java.Lang.Object InstantiateItem(ViewGroup Container, int Position)
         {
-            View View0 = Pages.Find(p => p.Position == Position && p.Index != -1)?.View ?? new RelativeLayout(Context0);
+            View View0 = Pages.Find(p => p.Position == Position && (p.Index != -1 || LiveViewPager0.ModeF != "v"))?.View ?? new RelativeLayout(Context0);
             (View0.Parent as ViewGroup)?.RemoveView(View0);
             Container.AddView(View0);
             return View0;

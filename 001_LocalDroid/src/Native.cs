@@ -7,6 +7,7 @@ using Android.Content.PM;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Views.InputMethods;
+using Firebase.Auth;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
@@ -90,26 +91,53 @@ namespace Local.Droid
         static void Req(string Permission) => ActivityCompat.RequestPermissions(Activity0, new[] { Permission }, 0);
 
         /// <summary>
-        /// Phone numbers are verified by an SMS service this head does not have: the settings
-        /// page hears of a verification error.
+        /// Phone numbers are verified by Firebase's phone sign-in: an SMS with a code goes to the
+        /// number; the settings page hears "o" with the verification id once it went, "c" when the
+        /// code it was given is right, "x" on an error.
         /// </summary>
-        public void PhoneVerify(string Phone) => App.SettingsPage0.PhoneVerify1("x", "");
+        public void PhoneVerify(string Phone) => PhoneAuthProvider.Instance.VerifyPhoneNumber(Phone, 60, Java.Util.Concurrent.TimeUnit.Seconds, Activity0, new PhoneCallbacks());
 
-        public void PhoneVerify1(string VerificationId, string Code) => App.SettingsPage0.PhoneVerify1("x", VerificationId);
+        public async void PhoneVerify1(string VerificationId, string Code)
+        {
+            try
+            {
+                await FirebaseAuth.Instance.SignInWithCredentialAsync(PhoneAuthProvider.GetCredential(VerificationId, Code));
+                App.SettingsPage0.PhoneVerify1("c", VerificationId);
+            }
+            catch (Exception)
+            {
+                App.SettingsPage0.PhoneVerify1("x", VerificationId);
+            }
+        }
+
+        class PhoneCallbacks : PhoneAuthProvider.OnVerificationStateChangedCallbacks
+        {
+            public override void OnCodeSent(string VerificationId, PhoneAuthProvider.ForceResendingToken Token) => App.SettingsPage0.PhoneVerify1("o", VerificationId);
+            public override void OnVerificationCompleted(PhoneAuthCredential Credential) => App.SettingsPage0.PhoneVerify1("c", "");
+            public override void OnVerificationFailed(Firebase.FirebaseException Exception) => App.SettingsPage0.PhoneVerify1("x", "");
+        }
 
         /// <summary>
-        /// This head decodes no pictures: the image is handed back as it is, its size unknown (0).
+        /// The picture scaled to width (and height; 0 keeps its proportions) as JPEG; Width and
+        /// Height receive the new size.
         /// </summary>
-        public byte[] ResizeImage(ref double Width, ref double Height, string File, byte[] imageData, double width, double height, string RotateF) => imageData;
+        public byte[] ResizeImage(ref double Width, ref double Height, string File, byte[] imageData, double width, double height, string RotateF)
+        {
+            var Original = Android.Graphics.BitmapFactory.DecodeByteArray(imageData, 0, imageData.Length);
+            Width = width;
+            Height = height != 0 ? height : Math.Round(width * Original.Height / Original.Width);
+            return AndroidLib.ConvertByteBitmap(Android.Graphics.Bitmap.CreateScaledBitmap(Original, (int)Width, (int)Height, true), 90);
+        }
 
         /// <summary>
         /// Opens the Stream activity in mode ModeF (see LiveLib.StreamModeF) on chat ChatId or note
-        /// Index; an open one comes back to the front and starts the mode in OnResume.
+        /// Index; an open one comes back to the front and starts the mode in OnResume. No ChatId ("b"
+        /// resumes the pager) keeps the current chat.
         /// </summary>
         public void Stream(string ModeF, string ChatId, int Index)
         {
             LiveLib.StreamModeF = ModeF;
-            LiveLib.ChatId = ChatId;
+            if (ChatId != "") LiveLib.ChatId = ChatId;
             LiveLib.Index = Index;
             Activity0.StartActivity(new Intent(Activity0, typeof(Stream)).AddFlags(ActivityFlags.ReorderToFront));
         }

@@ -2288,6 +2288,7 @@ namespace Local.Droid
             else
             {
                 DisplayAlert("Connection error. Please try again.");
+                StreamRecordF = false;
 
                 return;
             }

@@ -7,7 +7,8 @@ namespace Local.Droid
 {
     /// <summary>
     /// A ViewPager paged by vertical swipes: each touch reaches the pager with its X and Y swapped
-    /// (scaled to the view), so the pager's horizontal paging follows the finger up and down.
+    /// (scaled to the view once it has a size), so the pager's horizontal paging follows the finger up
+    /// and down.
     /// </summary>
     public class VerticalViewPager : ViewPager
     {
@@ -17,6 +18,7 @@ namespace Local.Droid
         public override bool OnTouchEvent(MotionEvent e)
         {
             if (Width > 0 && Height > 0) e.SetLocation(e.GetY() / Height * Width, e.GetX() / Width * Height);
+            else e.SetLocation(e.GetY(), e.GetX());
             return base.OnTouchEvent(e);
         }
     }

@@ -18,6 +18,7 @@ namespace Device
 			["LOCAL_URL_REST1"] = "http://127.0.0.1:5090/live_server_0",
 			["LOCAL_URL_AWS"] = "http://127.0.0.1:5090/windowpane0",
 			["LOCAL_URL_S3"] = "http://127.0.0.1:5090",
+			["FCM_URL"] = "http://127.0.0.1:5090/fcm",
 			["PHONE_DATA"] = Path.Combine (AppContext.BaseDirectory, "phone.json"),
 		};
 

@@ -1,9 +1,10 @@
 // The phone stand-in: `dotnet run --project stubs/Device -- <app>` (fenviTix or Local) starts the
 // app's launcher activity as a phone would, then prints the screen and takes the user's actions:
-//   tap <target> | type <target> <text> | enter <target> | pull <target> | menu | back
+//   tap <target> | type <target> <text> | enter <target> | pull <target> | scroll <list> | menu | back
+//   hold <target> (a long press) | swipe <target> <up|down|left|right>
 //   photo <file> (the picture the camera or gallery hands over next) | wait <seconds> | quit
-// A target is a name, "list#row" or a text on screen; with a dialog open, tap answers it with the
-// button named and type answers a prompt: type <button> <text>.
+// A target is a name, "list#row", "list#row/<target in that row>" or a text on screen; with a
+// dialog open, tap answers it with the button named and type answers a prompt: type <button> <text>.
 using Android.App;
 using Android.OS;
 using Device;
@@ -42,6 +43,8 @@ while (true) {
 			Console.WriteLine ("! " + e.Message);
 		}
 	});
+	if (words [0] == "hold")
+		Settle (TimeSpan.FromSeconds (2.5));   // the finger stays down
 }
 
 void Run (string command, string rest)
@@ -51,6 +54,9 @@ void Run (string command, string rest)
 	case "type": var t = rest.Split (' ', 2); Screen.Type (t [0], t.Length > 1 ? t [1] : ""); break;
 	case "enter": Screen.Enter (rest); break;
 	case "pull": Screen.Pull (rest); break;
+	case "scroll": Screen.Scroll (rest); break;
+	case "hold": Screen.Hold (rest); break;
+	case "swipe": var w = rest.Split (' ', 2); Screen.Swipe (w [0], w.Length > 1 ? w [1] : ""); break;
 	case "menu": Screen.Menu (); break;
 	case "back": Screen.Back (); break;
 	case "photo": Apps.SetPhoneData ("photo", Path.GetFullPath (rest)); break;

@@ -26,8 +26,9 @@ namespace Device
 	{
 		public string Name, Kind, Text;
 		public int Depth;
-		public Action Tap, Pull, Enter;
-		public Action<string> Type;
+		public Action Tap, Pull, Enter, Scroll;
+		public Action<string> Type, Swipe;
+		public Action Hold;
 
 		public override string ToString () =>
 			new string (' ', Depth * 2) + (Name != null ? $"[{Name}] " : "") + Kind + (string.IsNullOrEmpty (Text) ? "" : $" \"{Text}\"");
@@ -114,7 +115,7 @@ namespace Device
 
 		static void Walk (Element e, int depth, List<Item> items, Dictionary<object, string> names)
 		{
-			if (e is VisualElement { IsVisible: false })
+			if (e is VisualElement { IsVisible: false } || Collapsed (e))
 				return;
 			AddNames (e, names);
 			if (!names.TryGetValue (e, out var name))
@@ -125,8 +126,8 @@ namespace Device
 			case Label l: item.Text = l.Text ?? l.FormattedText?.ToString (); break;
 			case Button b: item.Text = b.Text; tap = b.SendClicked; break;
 			case ImageButton b: item.Text = Source (b.Source); tap = b.SendClicked; break;
-			case Entry en: item.Text = en.Text ?? $"({en.Placeholder})"; item.Type = s => en.Text = s; item.Enter = en.SendCompleted; break;
-			case Editor ed: item.Text = ed.Text ?? $"({ed.Placeholder})"; item.Type = s => ed.Text = s; item.Enter = ed.SendCompleted; break;
+			case Entry en: item.Text = string.IsNullOrEmpty (en.Text) ? $"({en.Placeholder})" : en.Text; item.Type = s => en.Text = s; item.Enter = en.SendCompleted; break;
+			case Editor ed: item.Text = string.IsNullOrEmpty (ed.Text) ? $"({ed.Placeholder})" : ed.Text; item.Type = s => ed.Text = s; item.Enter = ed.SendCompleted; break;
 			case SearchBar sb: item.Text = sb.Text ?? $"({sb.Placeholder})"; item.Type = s => sb.Text = s; item.Enter = sb.OnSearchButtonPressed; break;
 			case Switch sw: item.Text = sw.IsToggled ? "on" : "off"; tap = () => sw.IsToggled = !sw.IsToggled; break;
 			case CheckBox cb: item.Text = cb.IsChecked ? "checked" : "unchecked"; tap = () => cb.IsChecked = !cb.IsChecked; break;
@@ -148,10 +149,17 @@ namespace Device
 				Walk (cp.Content, depth, items, names);
 		}
 
+		// A view in grid rows (or columns) of height (width) 0 is not seen, unless a negative margin
+		// lifts it out of them.
+		static bool Collapsed (Element e) => e is FormsView v && v.Parent is Grid g && (
+			v.Margin.VerticalThickness >= 0 && Enumerable.Range (Grid.GetRow (v), Grid.GetRowSpan (v)).All (i => i < g.RowDefinitions.Count && g.RowDefinitions [i].Height is { IsAbsolute: true, Value: 0 })
+			|| v.Margin.HorizontalThickness >= 0 && Enumerable.Range (Grid.GetColumn (v), Grid.GetColumnSpan (v)).All (i => i < g.ColumnDefinitions.Count && g.ColumnDefinitions [i].Width is { IsAbsolute: true, Value: 0 }));
+
 		static void ListRows (ListView lv, string name, int depth, List<Item> items, Dictionary<object, string> names)
 		{
 			var rows = ((ITemplatedItemsView<Cell>) lv).TemplatedItems;
-			items.Add (new Item { Name = name, Depth = depth, Kind = "ListView", Text = $"{rows.Count} rows", Pull = lv.IsPullToRefreshEnabled ? () => { lv.IsRefreshing = true; lv.SendRefreshing (); } : null });
+			items.Add (new Item { Name = name, Depth = depth, Kind = "ListView", Text = $"{rows.Count} rows", Pull = lv.IsPullToRefreshEnabled ? () => { lv.IsRefreshing = true; lv.SendRefreshing (); } : null,
+				Scroll = () => { for (int i = 0; i < rows.Count; i++) lv.SendCellAppearing (rows [i]); } });
 			for (int i = 0; i < rows.Count; i++) {
 				var cell = rows [i];
 				int index = i;
@@ -204,12 +212,14 @@ namespace Device
 				return;
 			var asm = Phone.Top.GetType ().Assembly;
 			var name = v.Id > 0 ? ResourceFiles.Name (asm, "Id", v.Id) ?? "#" + v.Id : null;
-			var item = new Item { Name = name, Depth = depth, Kind = v.GetType ().Name, Tap = () => Touch (v) };
+			var item = new Item { Name = name, Depth = depth, Kind = v.GetType ().Name, Tap = () => Touch (v), Hold = () => Touch (v, hold: true), Swipe = way => Touch (v, swipe: way) };
 			switch (v) {
 			case EditText t: item.Text = string.IsNullOrEmpty (t.Text) ? $"({t.Hint})" : t.Text; item.Type = s => t.Text = s; break;
 			case TextView t: item.Text = t.Text; break;
 			case ImageView i: item.Text = i.ImageBitmap != null ? "(picture)" : i.ImageResource != 0 ? ResourceFiles.Name (asm, "Drawable", i.ImageResource) : null; break;
 			case VideoView vv: item.Text = $"{vv.VideoUri} {(vv.IsPlaying ? "playing" : "stopped")}"; break;
+			case SurfaceView sv: item.Text = Playing (sv.Player); break;
+			case TextureView tv: item.Text = Playing (tv.Player); break;
 			case Android.Support.V4.Widget.SwipeRefreshLayout s: item.Pull = s.PerformRefresh; break;
 			}
 			if (name != null || item.Text != null)
@@ -223,29 +233,68 @@ namespace Device
 
 		// A finger on the view: the touch reaches the innermost view there (down through first
 		// children), then its parents until one takes it; on a list view's row it is an item click.
-		static void Touch (NativeView v)
+		// Held 2.5 s it is a long press; drawn across the screen's middle (up, down, left or right,
+		// never quite straight) it is a swipe. Those two start at the view itself.
+		static void Touch (NativeView v, bool hold = false, string swipe = null)
 		{
-			while (v is ViewGroup g && !(g is AdapterView) && g.GetChildAt (0) is NativeView { Visibility: ViewStates.Visible } child)
+			while (!hold && swipe == null && v is ViewGroup g && !(g is AdapterView) && g.GetChildAt (0) is NativeView { Visibility: ViewStates.Visible } child)
 				v = child;
-			MotionEvent Event (MotionEventActions action) => MotionEvent.Obtain (0, Environment.TickCount64, action, 0, 0, MetaKeyStates.None);
+			var (x, y) = swipe == null ? (0, 0) : (540, 960);
+			var (dx, dy) = swipe switch { null => (0, 0), "up" => (10, -600), "down" => (10, 600), "left" => (-600, 10), "right" => (600, 10), _ => throw new ArgumentException ("swipe up, down, left or right") };
+			long down = Environment.TickCount64;
+			MotionEvent Event (MotionEventActions action, float part = 1) => MotionEvent.Obtain (down, Environment.TickCount64, action, x + dx * part, y + dy * part, MetaKeyStates.None);
 			for (; v != null; v = v.Parent)
 				if (v.Parent is AdapterView list) {
 					int row = Enumerable.Range (0, list.ChildCount).First (i => list.GetChildAt (i) == v);
-					list.PerformItemClick (v, row, row);
+					if (hold)
+						list.PerformItemLongClick (v, row, row);
+					else
+						list.PerformItemClick (v, row, row);
 					return;
-				} else if (v.DispatchTouchEvent (Event (MotionEventActions.Down))) {
-					v.DispatchTouchEvent (Event (MotionEventActions.Up));
+				} else if (v.DispatchTouchEvent (Event (MotionEventActions.Down, 0))) {
+					var taker = v;
+					if (hold)
+						new Android.OS.Handler ().PostDelayed (() => taker.DispatchTouchEvent (Event (taker.PerformLongClick () ? MotionEventActions.Cancel : MotionEventActions.Up)), 2500);
+					else {
+						if (swipe != null)
+							v.DispatchTouchEvent (Event (MotionEventActions.Move, 0.5f));
+						v.DispatchTouchEvent (Event (MotionEventActions.Up));
+					}
 					return;
 				}
 		}
 
-		static Item Find (string target)
+		// What a player shows on its view: the stream, the player's state, and whether it plays.
+		static string Playing (Com.Google.Android.Exoplayer2.SimpleExoPlayer p) => p == null ? null :
+			$"{(p.MediaSource as Com.Google.Android.Exoplayer2.Source.Hls.HlsMediaSource)?.Uri ?? (p.MediaSource as Com.Google.Android.Exoplayer2.Source.ExtractorMediaSource)?.Uri} "
+			+ $"{new [] { "", "idle", "buffering", "ready", "ended" } [p.PlaybackState]} {(p.PlayWhenReady ? "playing" : "paused")}";
+
+		static Item Find (string target, bool tap = false)
 		{
 			var items = Items ();
-			return items.FirstOrDefault (i => i.Name == target)
+			int slash = target.IndexOf ('/'), row = slash > 0 ? items.FindIndex (i => i.Name == target.Substring (0, slash)) : -1;
+			if (row >= 0) {         // "list#row/target": a target in that row
+				items = items.Skip (row + 1).TakeWhile (i => i.Depth > items [row].Depth).ToList ();
+				target = target.Substring (slash + 1);
+			}
+			var item = items.FirstOrDefault (i => i.Name == target)
 				?? items.FirstOrDefault (i => i.Text == target && (i.Tap != null || i.Type != null))
-				?? items.FirstOrDefault (i => i.Text != null && i.Text.Contains (target, StringComparison.OrdinalIgnoreCase) && (i.Tap != null || i.Type != null))
-				?? throw new ArgumentException ($"nothing called \"{target}\" on screen");
+				?? items.FirstOrDefault (i => i.Text != null && i.Text.Contains (target, StringComparison.OrdinalIgnoreCase) && (i.Tap != null || i.Type != null));
+			int at = items.IndexOf (item ?? items.FirstOrDefault (i => i.Text == target));
+			return (tap && item?.Tap == null ? Around (items, at) ?? item : item) ?? throw new ArgumentException ($"nothing called \"{target}\" on screen");
+		}
+
+		// A view that takes no touch itself: the touch goes to the nearest view around it that does.
+		static Item Around (List<Item> items, int at)
+		{
+			int depth = at >= 0 ? items [at].Depth : 0;
+			for (int i = at - 1; i >= 0 && depth > 0; i--)
+				if (items [i].Depth < depth) {
+					if (items [i].Tap != null)
+						return items [i];
+					depth = items [i].Depth;
+				}
+			return null;
 		}
 
 		// Taps a dialog's button when a dialog is open, else the target on screen.
@@ -264,7 +313,7 @@ namespace Device
 				native.Press (target);
 				return;
 			}
-			(Find (target).Tap ?? throw new ArgumentException ($"\"{target}\" can't be tapped")) ();
+			(Find (target, tap: true).Tap ?? throw new ArgumentException ($"\"{target}\" can't be tapped")) ();
 		}
 
 		public static void Type (string target, string text)
@@ -279,6 +328,11 @@ namespace Device
 
 		public static void Enter (string target) => (Find (target).Enter ?? throw new ArgumentException ($"\"{target}\" takes no enter")) ();
 		public static void Pull (string target) => (Find (target).Pull ?? throw new ArgumentException ($"\"{target}\" can't be pulled")) ();
+		// A flick to the end of a list: its rows come into view one after the other.
+		public static void Scroll (string target) => (Find (target).Scroll ?? throw new ArgumentException ($"\"{target}\" can't be scrolled")) ();
+		public static void Hold (string target) => (Find (target).Hold ?? throw new ArgumentException ($"\"{target}\" can't be held")) ();
+
+		public static void Swipe (string target, string way) => (Find (target).Swipe ?? throw new ArgumentException ($"\"{target}\" can't be swiped")) (way);
 
 		// Opens or closes the flyout menu of the page on screen.
 		public static void Menu ()

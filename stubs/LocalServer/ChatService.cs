@@ -5,7 +5,8 @@
 // the named methods (Methods.cs, Local.cs, Customer.cs) work on the same tables. It is also the
 // app's file store: the S3 PutObject requests of its uploads (AWSSDK.S3, aws-chunked bodies
 // included) are kept under bucket/key and served back at GET /{bucket}/{key}, the image URLs the
-// app reads (UrlAws = {Url}windowpane0). State lives in memory (or in a SQLite file) while the server runs.
+// app reads (UrlAws = {Url}windowpane0). It is also the phone's FCM: GET /fcm/{token} hands over the
+// pushes for the user of that push token. State lives in memory (or in a SQLite file) while the server runs.
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -98,6 +99,8 @@ namespace LocalServer
 					return;
 				}
 				Write (context.Response, "text/xml; charset=utf-8", call.Soap ? SoapReply (call.Method, reply) : GetReply (reply));
+			} else if (request.HttpMethod == "GET" && path.StartsWith ("/fcm/")) {
+				Write (context.Response, "application/json", Deliver (Uri.UnescapeDataString (path.Substring (5))));
 			} else if (request.HttpMethod == "PUT") {
 				PutObject (Uri.UnescapeDataString (path.TrimStart ('/')), request, context.Response);
 				Log?.WriteLine ($"PUT  {path}");
@@ -187,6 +190,27 @@ namespace LocalServer
 		public static string SoapReply (string method, List<string> items) =>
 			"<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>"
 			+ $"<{method}Response xmlns=\"http://tempuri.org/\"><{method}Result>" + Items (items) + $"</{method}Result></{method}Response></soap:Body></soap:Envelope>";
+
+		// ---- push delivery (FCM) ----
+
+		readonly Dictionary<string, int> delivered = new ();
+
+		// The pushes of the outbox not yet delivered to the phone with this push token (the token its
+		// user last signed in or wrote with), as FCM hands them over: a JSON array of data objects
+		// {"type": ..., "id": ...} cut from the push's "type|id".
+		string Deliver (string token)
+		{
+			var users = Db.Rows ("select User_Id from Users where Fcm_Token=@p0 and Fcm_Token<>''", token).Select (r => (string) r ["User_Id"]).ToList ();
+			var data = new List<string> ();
+			lock (Outbox) {
+				foreach (var user in users) {
+					var pushes = Outbox.Where (o => o.Kind == "push" && o.UserId == user).ToList ();
+					data.AddRange (pushes.Skip (delivered.GetValueOrDefault (user)).Select (o => o.Data.Split ('|', 2)).Select (d => $"{{\"type\":\"{d [0]}\",\"id\":\"{(d.Length > 1 ? d [1] : "")}\"}}"));
+					delivered [user] = pushes.Count;
+				}
+			}
+			return "[" + string.Join (",", data) + "]";
+		}
 
 		// ---- file store (S3) ----
 

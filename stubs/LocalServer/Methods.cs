@@ -353,7 +353,8 @@ namespace LocalServer
 			return R ("True", "");
 		}
 
-		// Joins a stream as a second broadcaster (refused to newcomers when its owner locked joining).
+		// Joins a stream as a second broadcaster (refused to newcomers when its owner locked joining),
+		// active at once: the joiner's tiles put its own camera first, as the newest active broadcaster.
 		List<string> ChatJoin (Call c)
 		{
 			string chatId = c ["ChatId"], userId = c ["UserId"];
@@ -365,13 +366,13 @@ namespace LocalServer
 			return Db.Transaction (() => {
 				string createF = Str (Db.Row ("select CreateF from Chat_User where Chat_Id=@p0 and User_Id=@p1", chatId, userId), "CreateF");
 				if (createF == "c" || createF == "j") {
-					Db.Exec ("update Chat_User set StatusF='p' where Chat_Id=@p0 and User_Id=@p1", chatId, userId);
+					Db.Exec ("update Chat_User set StatusF='a' where Chat_Id=@p0 and User_Id=@p1", chatId, userId);
 					return R ("True", "");
 				}
 				if (Str (chat, "Join_LockF") == "l")
 					return R ("Error", "Joining this stream is locked");
-				Db.Exec ("insert into Chat_User (Chat_Id, User_Id, User_Name, User_Photo, StatusF, CreateF, Join_Date) values (@p0,@p1,@p2,@p3,'p','j',@p4) "
-					+ "on conflict (Chat_Id, User_Id) do update set StatusF='p', CreateF='j', Join_Date=excluded.Join_Date", chatId, userId, c ["UserName"], c ["UserPhoto"], Db.Now ());
+				Db.Exec ("insert into Chat_User (Chat_Id, User_Id, User_Name, User_Photo, StatusF, CreateF, Join_Date) values (@p0,@p1,@p2,@p3,'a','j',@p4) "
+					+ "on conflict (Chat_Id, User_Id) do update set StatusF='a', CreateF='j', Join_Date=excluded.Join_Date", chatId, userId, c ["UserName"], c ["UserPhoto"], Db.Now ());
 				Db.Exec ("update Chat set Join_Count=Join_Count+1 where Chat_Id=@p0", chatId);
 				AddMessage (chatId, userId, c ["UserName"], c ["UserPhoto"], c ["UserName"] + " joined", "j");
 				AddEvent (Str (chat, "User_Id"), "j", chatId, userId, c ["UserName"], c ["UserPhoto"], "");

@@ -116,10 +116,20 @@ namespace Com.Google.Android.Exoplayer2
 		}
 
 		public void SetPlaybackParams (global::Android.Media.PlaybackParams @params) { position = CurrentPosition; Speed = @params.Speed; playingSince = playingSince == null ? (DateTime?) null : DateTime.UtcNow; }
-		public void SetVideoSurfaceView (global::Android.Views.SurfaceView surfaceView) => VideoView = surfaceView;
-		public void ClearVideoSurfaceView (global::Android.Views.SurfaceView surfaceView) => VideoView = VideoView == surfaceView ? null : VideoView;
-		public void SetVideoTextureView (global::Android.Views.TextureView textureView) => VideoView = textureView;
-		public void ClearVideoTextureView (global::Android.Views.TextureView textureView) => VideoView = VideoView == textureView ? null : VideoView;
+		public void SetVideoSurfaceView (global::Android.Views.SurfaceView surfaceView) => Show (surfaceView);
+		public void ClearVideoSurfaceView (global::Android.Views.SurfaceView surfaceView) => Show (VideoView == surfaceView ? null : VideoView);
+		public void SetVideoTextureView (global::Android.Views.TextureView textureView) => Show (textureView);
+		public void ClearVideoTextureView (global::Android.Views.TextureView textureView) => Show (VideoView == textureView ? null : VideoView);
+
+		// The video goes to one view at a time; the view knows the player that draws on it.
+		void Show (Java.Lang.Object view)
+		{
+			if (VideoView is global::Android.Views.SurfaceView { Player: var s } oldSurface && s == this) oldSurface.Player = null;
+			if (VideoView is global::Android.Views.TextureView { Player: var t } oldTexture && t == this) oldTexture.Player = null;
+			VideoView = view;
+			if (view is global::Android.Views.SurfaceView surface) surface.Player = this;
+			if (view is global::Android.Views.TextureView texture) texture.Player = this;
+		}
 
 		// The position runs while the player is ready and meant to play.
 		void SetState (int state, bool play)

@@ -47,6 +47,19 @@ namespace Android.Support.V4.View
 			}
 		}
 
+		// A drag of more than 25 dp (75 px) turns the page: the finger going left shows the next page,
+		// right the one before. A gesture (its down time) is measured from where the pager first sees it.
+		(long Down, float X) drag;
+
+		public override bool OnTouchEvent (MotionEvent e)
+		{
+			if (drag.Down != e.DownTime)
+				drag = (e.DownTime, e.GetX ());
+			if (e.Action == MotionEventActions.Up && Math.Abs (e.GetX () - drag.X) > 75)
+				SetCurrentItem (CurrentItem + (e.GetX () < drag.X ? 1 : -1), true);
+			return true;
+		}
+
 		public void AddOnPageChangeListener (IOnPageChangeListener listener) => listeners.Add (listener);
 		public void RemoveOnPageChangeListener (IOnPageChangeListener listener) => listeners.Remove (listener);
 

@@ -34,6 +34,9 @@ namespace Android.Views
 	{
 		public SurfaceView (Context context) : base (context) { }
 		public SurfaceView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		// The player whose video goes to it, if any.
+		public Com.Google.Android.Exoplayer2.SimpleExoPlayer Player { get; internal set; }
 	}
 
 	public class TextureView : View
@@ -43,6 +46,9 @@ namespace Android.Views
 
 		// What the texture shows: nothing is decoded here, so an empty picture.
 		public Android.Graphics.Bitmap Bitmap => new Android.Graphics.Bitmap (new byte [0]);
+
+		// The player whose video goes to it, if any.
+		public Com.Google.Android.Exoplayer2.SimpleExoPlayer Player { get; internal set; }
 	}
 }
 
