@@ -15,13 +15,8 @@ namespace Acr.UserDialogs
 		public static IUserDialogs Instance { get; } = new UserDialogs ();
 
 		public bool IsLoading { get; private set; }
-		public string LoadingTitle { get; private set; }
 
-		public void ShowLoading (string title = null, MaskType? maskType = null)
-		{
-			IsLoading = true;
-			LoadingTitle = title;
-		}
+		public void ShowLoading (string title = null, MaskType? maskType = null) => IsLoading = true;
 
 		public void HideLoading () => IsLoading = false;
 	}

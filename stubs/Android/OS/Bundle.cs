@@ -9,7 +9,6 @@ namespace Android.OS
 
 		public void PutString (string key, string value) => values [key] = value;
 		public string GetString (string key) => values.TryGetValue (key, out var value) ? value as string : null;
-		internal void PutAll (Bundle other) { foreach (var kv in other.values) values [kv.Key] = kv.Value; }
 	}
 
 	public enum BuildVersionCodes { P = 28, Pie = 28, Tiramisu = 33 }
