@@ -508,6 +508,7 @@ public class LocalTests : LocalPhone
 		using var phone = SignedIn ("ayse");
 		Trending (phone);
 		phone.WaitFor ("\"stream 1\"");
+		phone.Do ("wait 1");                               // the Trending tab's load ends
 		Assert.Equal (Enumerable.Range (1, 25).Select (i => $"stream {i}"), Streams (phone.Screen));
 		phone.Do ("scroll NoteListView");                  // the first flick after a load only arms the paging
 		phone.Do ("wait 3.5");

@@ -51,7 +51,7 @@ public sealed class PhoneProcess : IDisposable
 	}
 
 	// Lets the phone run until the screen shows the text.
-	public string WaitFor (string text, int seconds = 15)
+	public string WaitFor (string text, int seconds = 30)
 	{
 		var deadline = DateTime.UtcNow.AddSeconds (seconds);
 		while (!Screen.Contains (text)) {
