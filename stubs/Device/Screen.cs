@@ -26,9 +26,8 @@ namespace Device
 	{
 		public string Name, Kind, Text;
 		public int Depth;
-		public Action Tap, Pull, Enter, Scroll;
+		public Action Tap, Pull, Enter, Scroll, Hold;
 		public Action<string> Type, Swipe;
-		public Action Hold;
 
 		public override string ToString () =>
 			new string (' ', Depth * 2) + (Name != null ? $"[{Name}] " : "") + Kind + (string.IsNullOrEmpty (Text) ? "" : $" \"{Text}\"");

@@ -104,12 +104,5 @@ namespace Android.App
 
 		// The back key.
 		public static void Back () => Top?.OnBackPressed ();
-
-		// Closes every activity, as when the phone stand-in quits.
-		public static void Reset ()
-		{
-			foreach (var activity in stack.ToArray ().Reverse ())
-				activity.Finish ();
-		}
 	}
 }

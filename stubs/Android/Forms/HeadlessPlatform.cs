@@ -37,7 +37,6 @@ namespace Xamarin.Forms.Platform.Android
 		static bool shown = true;
 
 		public static IReadOnlyList<PendingDialog> Dialogs => dialogs;
-		public static Uri LastOpenedUri { get; internal set; }
 		static string appName;
 
 		// The app's data folder on the phone.

@@ -63,7 +63,7 @@ namespace Xamarin.Forms.Platform.Android
 		public Color GetNamedColor (string name) => Color.Default;
 		public async Task<Stream> GetStreamAsync (Uri uri, CancellationToken cancellationToken) => await http.GetStreamAsync (uri);
 		public IIsolatedStorageFile GetUserStoreForApplication () => new AppStore ();
-		public void OpenUriAction (Uri uri) => HeadlessPlatform.LastOpenedUri = uri;
+		public void OpenUriAction (Uri uri) => global::Android.App.Phone.OpenOtherApp (uri.ToString ());
 		public void QuitApplication () { }
 		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest (new Size (100, 40));
 	}

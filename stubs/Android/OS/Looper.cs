@@ -19,7 +19,6 @@ namespace Android.OS
 
 		public static Looper MainLooper { get; } = new Looper ();
 		public MessageQueue Queue { get; }
-		public Thread Thread => thread;
 
 		public static Looper MyLooper () => MainLooper.thread == System.Threading.Thread.CurrentThread ? MainLooper : null;
 
@@ -38,11 +37,6 @@ namespace Android.OS
 			}
 		}
 
-		internal void Remove (Action action)
-		{
-			lock (gate)
-				queue.RemoveAll (q => q.action == action);
-		}
 
 		// The next action due, or null when none is due before until. When the queue runs dry the
 		// idle handlers run once, outside the lock (handed back as the action), before the thread waits.
@@ -127,7 +121,6 @@ namespace Android.OS
 			return true;
 		}
 
-		public void RemoveCallbacks (Action action) => looper.Remove (action);
 	}
 
 	sealed class LooperSynchronizationContext : SynchronizationContext
