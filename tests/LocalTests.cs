@@ -33,11 +33,14 @@ public class LocalTests : LocalPhone
 		return chat;
 	}
 
-	// A phone installed `days` ago with the phone data given, on which the user signed in before.
-	PhoneProcess SignedIn (string user, object data = null, int days = 0)
+	// A phone installed `days` ago with the phone data given, on which the user signed in before
+	// (and, when granted, allowed notifications, the location, the camera and the microphone).
+	PhoneProcess SignedIn (string user, object data = null, int days = 0, bool granted = false)
 	{
 		string home = Path.Combine (Path.GetTempPath (), "phone-" + Guid.NewGuid ().ToString ("N"));
 		Directory.CreateDirectory (Path.Combine (home, "Plugin.Settings"));
+		if (granted)
+			File.WriteAllLines (Path.Combine (home, "permissions.txt"), new [] { "android.permission.POST_NOTIFICATIONS=True", "android.permission.ACCESS_FINE_LOCATION=True", "android.permission.CAMERA=True", "android.permission.RECORD_AUDIO=True" });
 		File.WriteAllText (Path.Combine (home, "phone.json"), JsonConvert.SerializeObject (data ?? new { }));
 		File.WriteAllText (Path.Combine (home, "Plugin.Settings", "settings.json"), JsonConvert.SerializeObject (new Dictionary<string, string> {
 			["User0"] = user, ["Password"] = "pw", ["InstallDate"] = DateTime.UtcNow.AddDays (-days).ToBinary ().ToString () }));
@@ -322,25 +325,33 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L9_Local_chat_reaches_the_people_near_their_replies_arrive_and_take_likes_follows_blocks_and_photos ()
+	public void L9_Local_chat_reaches_the_people_near_by_notification_their_replies_arrive_and_take_likes_follows_blocks_and_photos ()
 	{
 		string ayse = User ("ayse"), bob = User ("bob", latitude: 52.53, longitude: 13.40);   // bob is 0.7 mi away
 		using var phone = SignedIn ("ayse", new { position = Here });
+		using var bobs = SignedIn ("bob", new { position = new { latitude = 52.53, longitude = 13.40 } }, granted: true);
 		Chat (phone);
 		phone.Do ("tap RangeLabel");                       // 1 mi → 10 mi
-		Send (phone, "hello neighbours");
+		Send (phone, "tea at 5?");
 		phone.WaitFor ("Public message to everyone within 10 miles");
-		string chat = null;
-		Until (() => (chat = (string) Scalar ("select Chat_Id from Local_User where User_Id=@p0", bob)) != null, "bob reached");
+		string chat = (string) Scalar ("select Chat_Id from Local_User where User_Id=@p0", bob);
 		Assert.Equal (52.52, Scalar ("select Latitude from Local_Message where Chat_Id=@p0", chat));
-		new HttpClient ().GetStringAsync ($"{server.UrlRest1}/liveservice.asmx/AppServiceLocalEnterNext?ChatId={chat}&UserId={bob}&UserName=bob&UserPhoto=&MessageId=BOB1&Comment=hi%20ayse&FcmToken=&ImageFile=").Wait ();
-		string row = Row (phone.WaitFor ("hi ayse"), "hi ayse");
+		bobs.WaitFor ("NOTIFICATION \"ayse: tea at 5?\"");
+		bobs.Do ("tap ayse: tea at 5?");
+		Assert.DoesNotContain ("NOTIFICATION", bobs.WaitFor ("MainPage"));
+		bobs.WaitFor ("tea at 5?");
+		bobs.Do ("type SendEntry0 see you");
+		bobs.Do ("tap SendButton");
+		string row = Row (phone.WaitFor ("see you"), "see you");
 		phone.Do ($"tap {row}/LikeImage");
-		Until (() => Scalar ("select Count_Like from Local_Message where Message_Id='BOB1'") is 1L, "the like");
+		Until (() => Scalar ("select Count_Like from Local_Message where Comment='see you'") is 1L, "the like");
 		phone.Do ($"tap {row}:Follow");
 		Until (() => Scalar ("select count(*) from Follow where User_Id=@p0 and Follow_Id=@p1", ayse, bob) is 1L, "bob followed");
+		phone.Do ("type SendEntry0 or at 6?");
+		phone.Do ("tap SendButton");
+		bobs.WaitFor ("or at 6?");
 		phone.Do ($"tap {row}:Block");
-		Assert.DoesNotContain ("hi ayse", phone.Do ("wait 0.3"));
+		Assert.DoesNotContain ("see you", phone.Do ("wait 0.3"));
 		phone.Do ("photo " + Jpeg (phone, 800, 600));
 		phone.Do ("tap PhotoButton");
 		phone.Do ("type SendEntry0 look");
@@ -348,6 +359,26 @@ public class LocalTests : LocalPhone
 		Until (() => Scalar ("select Image_File from Local_Message where Comment='look'") is string f && server.Files.ContainsKey ("windowpane0/file/" + f), "the photo sent");
 		phone.Do ("tap LeaveLabel");
 		Until (() => Scalar ("select StatusF from Local_User where Chat_Id=@p0 and User_Id=@p1", chat, ayse) is "e", "ayse left");
+		phone.Dispose ();
+		using var again = Phone (phone.Home);              // the permissions ayse granted are kept
+		again.WaitFor ("== Stream ==");
+		Chat (again);
+		again.Do ("type SendEntry0 anyone?");
+		again.Do ("tap SendButton");
+		again.WaitFor ("Public message to everyone");
+	}
+
+	[Fact]
+	public void A_new_stream_notifies_the_followers_and_its_notification_opens_the_stream ()
+	{
+		string ayse = User ("ayse"), bob = User ("bob");
+		server.Db.Exec ("insert into Follow (User_Id, Follow_Id, Type) values (@p0,@p1,'c')", bob, ayse);
+		using var bobs = SignedIn ("bob", granted: true);
+		using var phone = SignedIn ("ayse", granted: true);
+		phone.Do ("tap recordLinearLayout");
+		bobs.WaitFor ("NOTIFICATION \"ayse: Started a new stream\"");
+		bobs.Do ("tap Started a new stream");
+		bobs.WaitFor ($"{Scalar ("select Chat_Id from Chat where User_Id=@p0", ayse)}_{ayse}.m3u8 ready playing");
 	}
 
 	[Fact]

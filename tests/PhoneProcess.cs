@@ -40,6 +40,7 @@ public sealed class PhoneProcess : IDisposable
 			Assert.True (task.Wait (deadline - DateTime.UtcNow) && task.Result > 0, "the phone stopped answering:\n" + text);
 			text.Append (buffer, 0, task.Result);
 		}
+		Assert.DoesNotContain ("! app error", text.ToString ());
 		return text.ToString (0, text.Length - 2);
 	}
 

@@ -19,7 +19,7 @@ namespace Local.Droid
     /// </summary>
     public class Native : Interface0
     {
-        static bool NotificationAlertF = true;
+        internal static bool NotificationAlertF = true;
 
         static Activity Activity0 => (Activity)Forms.Context;
 

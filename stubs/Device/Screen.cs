@@ -2,7 +2,7 @@
 // On top: an open dialog (a Forms alert, action sheet or prompt, or a native AlertDialog); else the
 // top activity: a Forms activity shows the Forms page on screen (its named elements with their text,
 // list rows, toolbar items; the flyout when it is open), a native one its views by id name; then
-// the last toast and what went to other apps.
+// the notifications shown (tap one to open it), the last toast and what went to other apps.
 // Targets are found by name (x:Name, view id), by "list#row", or by text.
 using System.Reflection;
 using System.Text;
@@ -99,6 +99,8 @@ namespace Device
 				}
 			} else if (Phone.Top?.ContentView is NativeView root)
 				Walk (root, 0, items);
+			foreach (var n in Phone.Notifications.Values.ToList ())
+				items.Add (new Item { Kind = "NOTIFICATION", Text = n.Text, Tap = () => Phone.Open (n) });
 			return items;
 		}
 

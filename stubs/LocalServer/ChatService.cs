@@ -29,7 +29,7 @@ namespace LocalServer
 		public Dictionary<string, (byte[] Data, string ContentType)> Files { get; } = new ();
 		/// <summary>
 		/// Push notifications and mails the real service would send (this one can't): kind ("push" or
-		/// "mail"), the recipient's user id, and what it carries (e.g. "LocalCustomerWait|{ChatId}").
+		/// "mail"), the recipient's user id, and what it carries (e.g. "LocalCustomerWait|{ChatId}|{text}").
 		/// </summary>
 		public List<(string Kind, string UserId, string Data)> Outbox { get; } = new ();
 		/// <summary>Where each call is logged (method and status), if set.</summary>
@@ -197,7 +197,7 @@ namespace LocalServer
 
 		// The pushes of the outbox not yet delivered to the phone with this push token (the token its
 		// user last signed in or wrote with), as FCM hands them over: a JSON array of data objects
-		// {"type": ..., "id": ...} cut from the push's "type|id".
+		// {"type": ..., "id": ..., "body": ...} cut from the push's "type|id|body".
 		string Deliver (string token)
 		{
 			var users = Db.Rows ("select User_Id from Users where Fcm_Token=@p0 and Fcm_Token<>''", token).Select (r => (string) r ["User_Id"]).ToList ();
@@ -205,7 +205,8 @@ namespace LocalServer
 			lock (Outbox) {
 				foreach (var user in users) {
 					var pushes = Outbox.Where (o => o.Kind == "push" && o.UserId == user).ToList ();
-					data.AddRange (pushes.Skip (delivered.GetValueOrDefault (user)).Select (o => o.Data.Split ('|', 2)).Select (d => $"{{\"type\":\"{d [0]}\",\"id\":\"{(d.Length > 1 ? d [1] : "")}\"}}"));
+					data.AddRange (pushes.Skip (delivered.GetValueOrDefault (user)).Select (o => o.Data.Split ('|', 3))
+						.Select (d => System.Text.Json.JsonSerializer.Serialize (new { type = d [0], id = d.ElementAtOrDefault (1) ?? "", body = d.ElementAtOrDefault (2) ?? "" })));
 					delivered [user] = pushes.Count;
 				}
 			}

@@ -84,7 +84,7 @@ namespace LocalServer
 		{
 			Db.Exec ("update Conversation set Transcript=Transcript||@p0, Turn='Customer', Expert_F='', Update_Date=@p1 where Conversation_Id=@p2",
 				"<b>Lanberix: </b>" + text + "<br><br>", Db.Now (), conversationId);
-			Push (Str (Conversation (conversationId), "Customer_Id"), "CustomerWait|" + conversationId);
+			Push (Str (Conversation (conversationId), "Customer_Id"), "CustomerWait|" + conversationId + "|" + text);
 		}
 	}
 }

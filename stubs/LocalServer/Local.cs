@@ -36,7 +36,7 @@ namespace LocalServer
 			Db.Exec ("insert or ignore into Local_Message (Message_Id, Chat_Id, User_Id, User_Name, User_Photo, Comment, Image_File, Latitude, Longitude, Note, Create_Date) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10)",
 				messageId, chatId, c ["UserId"], c ["UserName"], c ["UserPhoto"], c.Enc ("Comment"), c ["ImageFile"], lat, lon, note ?? "", Db.Now ());
 			foreach (var member in Db.Rows ("select User_Id from Local_User where Chat_Id=@p0 and StatusF='a' and User_Id<>@p1", chatId, c ["UserId"]))
-				Push (Str (member, "User_Id"), "LocalCustomerWait|" + chatId);
+				Push (Str (member, "User_Id"), "LocalCustomerWait|" + chatId + "|" + c ["UserName"] + ": " + c.Enc ("Comment"));
 		}
 
 		// The first message of a chat. [3] "n": nobody was reached.
@@ -72,7 +72,8 @@ namespace LocalServer
 			});
 		}
 
-		// A further message (from the starter or anyone reached, who may reply).
+		// A further message (from the starter or anyone reached, who may reply). [3] "n": nobody
+		// else is in the chat.
 		List<string> LocalEnterNext (Call c)
 		{
 			string chatId = c ["ChatId"], userId = c ["UserId"];
@@ -85,7 +86,8 @@ namespace LocalServer
 				Db.Exec ("update Users set Fcm_Token=@p0 where User_Id=@p1 and @p0<>''", c ["FcmToken"], userId);
 				Touch (userId);
 				AddLocalMessage (chatId, c, user ["Latitude"] as double?, user ["Longitude"] as double?, "");
-				return R ("True", chatId);
+				long others = Long (Db.Scalar ("select count(*) from Local_User where Chat_Id=@p0 and StatusF='a' and User_Id<>@p1", chatId, userId));
+				return R ("True", chatId, others.ToString (CultureInfo.InvariantCulture), others == 0 ? "n" : "y");
 			});
 		}
 

@@ -93,7 +93,7 @@ namespace LocalServer
 			profileName ??= Str (User (profileId), "User0");
 			Db.Exec ("insert into Event (Chat_Id, Profile_Id, Profile_Name, User_Id, User_Name, User_Photo, Message_Id, Create_Date, Comment, EventF, Count) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10)",
 				chatId ?? "", profileId, profileName, userId ?? "", userName ?? "", userPhoto ?? "", messageId ?? "", Db.Now (), comment ?? "", eventF, count);
-			Push (profileId, "Event|" + eventF);
+			Push (profileId, eventF == "m" ? $"Stream|{chatId}|{userName}: Started a new stream" : "Event|" + eventF);
 		}
 
 		// ---- generic SQL ----

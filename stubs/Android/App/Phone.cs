@@ -3,7 +3,8 @@
 // activity is created and resumed above the one that started it, which pauses and stops; a finished
 // one is destroyed and the one below resumes; ReorderToFront brings an existing one back with
 // OnNewIntent; an intent for another app (no activity class of this app) is recorded as opened.
-// It keeps what the user granted the app, the last toast, and what went to other apps.
+// It keeps what the user granted the app (in its storage, as Android keeps it across starts), the
+// notifications shown, the last toast, and what went to other apps.
 // stubs/Device and the tests drive it.
 using System;
 using System.Collections.Generic;
@@ -39,8 +40,27 @@ namespace Android.App
 			return Task.CompletedTask;
 		}
 
-		// The user's answers to permission requests: true granted, false denied.
-		public static Dictionary<string, bool> Permissions { get; } = new Dictionary<string, bool> ();
+		// The user's answers to permission requests: true granted, false denied; a line "permission=True" each.
+		static string PermissionsFile => System.IO.Path.Combine (DataDir, "permissions.txt");
+		public static IReadOnlyDictionary<string, bool> Permissions { get; } = System.IO.File.Exists (PermissionsFile)
+			? System.IO.File.ReadAllLines (PermissionsFile).Select (l => l.Split ('=')).ToDictionary (a => a [0], a => bool.Parse (a [1])) : new Dictionary<string, bool> ();
+
+		public static void Answer (string permission, bool granted)
+		{
+			((Dictionary<string, bool>) Permissions) [permission] = granted;
+			System.IO.Directory.CreateDirectory (DataDir);
+			System.IO.File.WriteAllLines (PermissionsFile, Permissions.Select (p => p.Key + "=" + p.Value));
+		}
+
+		// The notifications shown, by id; tapping one sends its intent and, with auto-cancel, takes it away.
+		public static Dictionary<int, Notification> Notifications { get; } = new Dictionary<int, Notification> ();
+
+		public static void Open (Notification notification)
+		{
+			if (notification.AutoCancel)
+				Notifications.Remove (Notifications.First (n => n.Value == notification).Key);
+			notification.ContentIntent?.Send ();
+		}
 
 		public static void StartActivity (Intent intent) => new Handler ().Post (() => Launch (intent));
 

@@ -10,12 +10,14 @@ namespace Android.Content
 	{
 		public const string InputMethodService = "input_method";
 		public const string CameraService = "camera";
+		public const string NotificationService = "notification";
 
 		static readonly Res.Resources resources = new Res.Resources ();
 
 		public virtual void StartActivity (Intent intent) => Android.App.Phone.StartActivity (intent);
 		public virtual Java.Lang.Object GetSystemService (string name) =>
-			name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager () : name == CameraService ? new Android.Hardware.Camera2.CameraManager () : (Java.Lang.Object) null;
+			name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager () : name == CameraService ? new Android.Hardware.Camera2.CameraManager ()
+			: name == NotificationService ? new Android.App.NotificationManager () : (Java.Lang.Object) null;
 		public virtual Context ApplicationContext => Android.App.Application.Context;
 		public virtual Res.Resources Resources => resources;
 		public virtual Res.Resources.Theme Theme { get; } = new Res.Resources.Theme ();

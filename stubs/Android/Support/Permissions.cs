@@ -1,6 +1,6 @@
 // Plain stand-in of Android's runtime permissions (support library's ContextCompat/ActivityCompat):
 // a request shows the phone's permission dialog ("Allow <app> to use the camera?") on
-// Phone.Dialogs; the user's answer is kept on the phone (Phone.Permissions) and checks read it.
+// Phone.Dialogs; the user's answer is kept in the phone's storage (Phone.Permissions) and checks read it.
 using System.Linq;
 using System.Reflection;
 using Android.App;
@@ -63,8 +63,8 @@ namespace Android.Support.V4.App
 			foreach (var permission in permissions.Where (p => Content.ContextCompat.CheckSelfPermission (activity, p) != Permission.Granted)) {
 				var dialog = new AlertDialog.Builder (activity).Create ();
 				dialog.SetTitle ($"Allow {app} to {uses [permission]}?");
-				dialog.SetButton ("Allow", (s, e) => Phone.Permissions [permission] = true);
-				dialog.SetButton2 ("Deny", (s, e) => Phone.Permissions [permission] = false);
+				dialog.SetButton ("Allow", (s, e) => Phone.Answer (permission, true));
+				dialog.SetButton2 ("Deny", (s, e) => Phone.Answer (permission, false));
 				dialog.Show ();
 			}
 		}
