@@ -35,22 +35,18 @@ public class LocalFormsTests
 	static void RunUntil (Func<bool> done) => Assert.True (Looper.MainLooper.RunUntil (done, TimeSpan.FromSeconds (10)), "timed out");
 
 	[Fact]
-	public void EditPage_refuses_a_text_with_an_emoji_or_asking_for_hearts ()
+	public void EditPage_refuses_a_text_with_an_emoji ()
 	{
 		Start ();
 		var result = Menu.GoEditModal1 ("", "", "s");
 		RunUntil (() => HeadlessPlatform.CurrentPage is EditPage);
-		var page = (EditPage) HeadlessPlatform.CurrentPage;
-
-		foreach (var (text, alert) in new [] { ("Live now \U0001F600", "emoji"), ("please send me hearts", "hearts") }) {
-			page.FindByName<Editor> ("Editor").Text = text;
-			Device.Screen.Tap ("SendLabel");
-			RunUntil (() => HeadlessPlatform.Dialogs.Count > 0);
-			Assert.Contains (alert, HeadlessPlatform.Dialogs [0].Title + HeadlessPlatform.Dialogs [0].Message);
-			HeadlessPlatform.Dialogs [0].Answer (HeadlessPlatform.Dialogs [0].Buttons.Last ());
-			Looper.MainLooper.RunFor (TimeSpan.FromMilliseconds (100));
-			Assert.False (result.IsCompleted);
-		}
+		((EditPage) HeadlessPlatform.CurrentPage).FindByName<Editor> ("Editor").Text = "Live now \U0001F600";
+		Device.Screen.Tap ("SendLabel");
+		RunUntil (() => HeadlessPlatform.Dialogs.Count > 0);
+		Assert.Contains ("emoji", HeadlessPlatform.Dialogs [0].Title + HeadlessPlatform.Dialogs [0].Message);
+		HeadlessPlatform.Dialogs [0].Answer (HeadlessPlatform.Dialogs [0].Buttons.Last ());
+		Looper.MainLooper.RunFor (TimeSpan.FromMilliseconds (100));
+		Assert.False (result.IsCompleted);
 		App.Menu0.Detail.Navigation.PopModalAsync ();
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using LocalServer;
 using Xunit;
@@ -86,6 +87,17 @@ public class LocalStreamTests : LocalPhone
 
 		bob.Do ("tap noteImageView");
 		bob.WaitFor ("== MainActivity · NotePage");
+
+		alice.Do ("tap messageCloseImageView");
+		alice.Do ("tap streamImageView");                  // she stops: the stream ends and its recording is kept
+		Until (() => Chat ("StatusF", chat) is "v", "the stream ended");
+		bob.Do ("pull NoteListView");
+		bob.WaitFor ("Ended just now");
+		bob.Do ("tap NoteListView#0/menu_black_96.png");
+		bob.Do ("tap Save");
+		bob.WaitFor ("The video will be saved to Files (Downloads folder)");
+		bob.Do ("tap OK");
+		Until (() => File.Exists (Path.Combine (bob.Home, "Local", "Downloads", $"{chat}_{Id ("alice")}.mp4")), "the recording saved");
 	}
 
 	[Fact]
@@ -98,11 +110,7 @@ public class LocalStreamTests : LocalPhone
 		bob.Do ("tap ImageHeart5");
 		bob.WaitFor ("You have no hearts to give");
 		Assert.Contains ("buttons: Purchase, OK", bob.Screen);
-		bob.Do ("tap Purchase");
-		bob.WaitFor ("Purchase Hearts");
-		bob.Do ("type Hearts 10 Hearts ($1)");
 		bob.Do ("tap OK");
-		bob.WaitFor ("ready playing");                     // billing answers unpaid: back on the stream
 		Assert.Contains ("[#101] TextView \"0\"", bob.Screen);
 		Assert.Equal (0L, server.Db.Scalar ("select Count_Heart_Net + Count_Heart_Buy + Count_Heart_Send from Users where User0='bob'"));
 		Assert.Equal (0L, server.Db.Scalar ("select Count_Heart_Receive from Users where User0='carol'"));

@@ -533,8 +533,9 @@ public class LocalTests : LocalPhone
 	{
 		string bob = User ("bob");
 		User ("ayse");
-		for (int i = 1; i <= 30; i++)
+		for (int i = 1; i <= 50; i++)
 			Stream (bob, $"stream {i}", hoursAgo: i);
+		server.Db.Exec ("insert into Hash (Hash_Id, Name) values ('TULIPS01', 'tulips'); update Hash set Count=50 where Hash_Id='TULIPS01'");   // featured
 		static IEnumerable<string> Streams (string screen) => Regex.Matches (screen, @"\[Text\] Label ""(stream \d+)""").Select (m => m.Groups [1].Value);
 		using var phone = SignedIn ("ayse");
 		Trending (phone);
@@ -544,7 +545,9 @@ public class LocalTests : LocalPhone
 		phone.Do ("scroll NoteListView");                  // the first flick after a load only arms the paging
 		phone.Do ("wait 3.5");
 		phone.Do ("scroll NoteListView");
-		phone.WaitFor ("\"stream 30\"");
-		Assert.Equal (Enumerable.Range (1, 30).Select (i => $"stream {i}"), Streams (phone.Screen));
+		phone.WaitFor ("\"stream 50\"");
+		Assert.Equal (Enumerable.Range (1, 50).Select (i => $"stream {i}"), Streams (phone.Screen));
+		phone.Do ($"tap {Row (phone.Screen, "#tulips")}/UserName");   // a featured hashtag's card (cards come at random among the streams)
+		Assert.Contains ("tulips", phone.WaitFor ("== MainActivity · ProfilePage"));
 	}
 }

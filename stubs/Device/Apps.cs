@@ -1,5 +1,6 @@
 // Part of the phone stand-in: the apps installed on it, the settings that point them at the server
-// replacements on this machine (each kept when already set), and the phone's own data file.
+// replacements on this machine (each kept when already set), and the phone's own data file. The
+// app's own folder (SpecialFolder.Personal: the documents folder here) is in the phone's storage.
 using System.Reflection;
 using Android.App;
 using Android.Content;
@@ -27,6 +28,7 @@ namespace Device
 			foreach (var (name, value) in settings)
 				if (Environment.GetEnvironmentVariable (name) == null)
 					Environment.SetEnvironmentVariable (name, value);
+			Environment.SetEnvironmentVariable ("XDG_DOCUMENTS_DIR", Directory.CreateDirectory (Path.Combine (Phone.DataDir, app)).FullName);
 		}
 
 		// Starts the app's launcher activity, as tapping its icon does.

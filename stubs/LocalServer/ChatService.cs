@@ -41,11 +41,12 @@ namespace LocalServer
 		{
 			Url = $"http://127.0.0.1:{port}/";
 			Db = new Db (databaseFile);
-			// Stream server 1 is this one: live playlists {Url}hls/{ChatId}_{UserId}.m3u8, recordings
-			// and thumbnails under {Url}vod/. Nothing is ingested here (the publisher stand-in sends
-			// nothing), so they answer 404.
+			// Stream server 1 is this one: publishing to rtmp://{host:port}/live/{ChatId}_{UserId}, live
+			// playlists {Url}hls/{ChatId}_{UserId}.m3u8, recordings and thumbnails under {UrlRest1}/vod/.
+			// Nothing is ingested here (the publisher stand-in sends no media): playlists and thumbnails
+			// answer 404, and a recording is blank.
 			Db.Exec ("delete from Server where Server_Id=1");
-			Db.Exec ("insert into Server (Server_Id, Type, Url, Status) values (1, 'a', @p0, 'a'), (1, 'v', @p1, 'a')", Url + "hls", Url + "vod");
+			Db.Exec ("insert into Server (Server_Id, Type, Url, Status) values (1, 'a', @p0, 'a'), (1, 'v', @p1, 'a')", Url + "hls", UrlRest1 + "/vod");
 			listener.Prefixes.Add (Url);
 			listener.Start ();
 			Task.Run (Loop);
@@ -101,6 +102,9 @@ namespace LocalServer
 				Write (context.Response, "text/xml; charset=utf-8", call.Soap ? SoapReply (call.Method, reply) : GetReply (reply));
 			} else if (request.HttpMethod == "GET" && path.StartsWith ("/fcm/")) {
 				Write (context.Response, "application/json", Deliver (Uri.UnescapeDataString (path.Substring (5))));
+			} else if (request.HttpMethod == "POST" && path.StartsWith ("/live/")) {
+				Publish (path.Substring (6), new StreamReader (request.InputStream).ReadToEnd ());
+				Log?.WriteLine ($"POST {path}");
 			} else if (request.HttpMethod == "PUT") {
 				PutObject (Uri.UnescapeDataString (path.TrimStart ('/')), request, context.Response);
 				Log?.WriteLine ($"PUT  {path}");

@@ -37,7 +37,7 @@ namespace LocalServer
 				case "AppServiceLiveChatView": return ChatView (c);
 				case "AppServiceLiveChatDelete": return ChatDelete (c);
 				case "AppServiceLiveChatHashAdd": return ChatHashAdd (c);
-				case "AppServiceLiveSave": return R ("Error", "No recording is kept of this stream");
+				case "AppServiceLiveSave": return Save (c);
 				case "AppServiceLiveMessageAdd": return MessageAdd (c);
 				case "AppServiceLivePrivateAdd": return PrivateAdd (c);
 				case "AppServiceLiveHeartAdd_C": return HeartAdd (c);
@@ -323,8 +323,31 @@ namespace LocalServer
 					Db.Exec ("update Chat set StatusF='p', End_Date='', Update_Date=@p0 where Chat_Id=@p1", now, chatId);
 				Db.Exec ("insert into Chat_User (Chat_Id, User_Id, User_Name, User_Photo, StatusF, CreateF, Join_Date) values (@p0,@p1,@p2,@p3,'p','c',@p4) "
 					+ "on conflict (Chat_Id, User_Id) do update set StatusF='p', CreateF='c'", chatId, userId, c ["UserName"], c ["UserPhoto"], now);
-				return R ("True", chatId, "1", "rtmp://127.0.0.1/live", note);
+				return R ("True", chatId, "1", Url.Replace ("http://", "rtmp://") + "live", note);
 			});
+		}
+
+		// Where a stream's recording is kept: {UrlRest1}/vod/{ChatId}_{UserId}.mp4.
+		static string Recording (string chatId, string userId) => $"live_server_0/vod/{chatId}_{userId}.mp4";
+
+		// The stream server's side of a publisher ("{ChatId}_{UserId}"): when publishing stops, the
+		// stream ends and its recording is kept.
+		void Publish (string stream, string what)
+		{
+			var ids = stream.Split ('_', 2);
+			if (what != "unpublish" || ids.Length < 2 || Db.Scalar ("select Chat_Id from Chat where Chat_Id=@p0 and User_Id=@p1", ids [0], ids [1]) == null)
+				return;
+			Db.Exec ("update Chat set StatusF='v', End_Date=@p0, Update_Date=@p0 where Chat_Id=@p1 and StatusF in ('p','a')", Db.Now (), ids [0]);
+			lock (Files)
+				Files [Recording (ids [0], ids [1])] = (Array.Empty<byte> (), "video/mp4");
+		}
+
+		// A stream's recording: [1] its path under UrlRest1.
+		List<string> Save (Call c)
+		{
+			string path = Recording (c ["ChatId"], c ["UserId"]);
+			lock (Files)
+				return Files.ContainsKey (path) ? R ("True", path.Substring (path.IndexOf ('/') + 1)) : R ("Error", "No recording is kept of this stream");
 		}
 
 		// Tags a stream with a hashtag; the hashtag counts its streams.

@@ -60,6 +60,11 @@ end;
 create table Hash (
   Hash_Id text primary key, Name text collate nocase, User_Id text default '', Count integer default 0, TypeF text default '',
   Create_Date text, Update_Date text, HashI integer default 0, Image_File text default '', Comment text default '');
+-- Featured: the hashtags streams are tagged with (not the TypeF x ones), most streams first.
+create trigger Hash_Featured after update of Count on Hash begin
+  update Hash set HashI = case when Count > 0 and TypeF <> 'x'
+    then (select count(*) from Hash h where h.Count > 0 and h.TypeF <> 'x' and (h.Count > Hash.Count or h.Count = Hash.Count and h.rowid <= Hash.rowid)) else 0 end;
+end;
 
 -- What happened to a user (Profile_Id), shown on the profile's events tab. EventF: f follows you,
 -- h purchased hearts, j joined, l sent hearts, m started a stream, n new message, o sent flowers,

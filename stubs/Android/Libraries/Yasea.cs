@@ -1,6 +1,9 @@
-// Plain stand-in of the Yasea RTMP publisher library (bound for Android; no camera and no network
+// Plain stand-in of the Yasea RTMP publisher library (bound for Android; no camera and no media
 // here). The publisher keeps its settings and state and reports to the app's listeners on the UI
 // loop as Yasea's handlers do: StartPublish reports connecting then connected, StopPublish stopped.
+// It stands for the phone's RTMP connection too: a stream server on this machine at the publish
+// address hears that publishing started or stopped (an HTTP POST of "publish" or "unpublish" to
+// that host, port and path); no media is sent, and nothing is called on another host.
 using System;
 using Android.Content;
 using Android.OS;
@@ -112,6 +115,7 @@ namespace Net.Ossrs.Yasea
 		public void StartPublish (string rtmpUrl)
 		{
 			PublishUrl = rtmpUrl;
+			Tell (rtmpUrl, "publish");
 			rtmpHandler?.NotifyRtmpConnecting ("Connecting to " + rtmpUrl);
 			rtmpHandler?.NotifyRtmpConnected ("Connected to " + rtmpUrl);
 		}
@@ -120,8 +124,15 @@ namespace Net.Ossrs.Yasea
 		{
 			if (PublishUrl == null)
 				return;
+			Tell (PublishUrl, "unpublish");
 			PublishUrl = null;
 			rtmpHandler?.NotifyRtmpStopped ();
+		}
+
+		static void Tell (string rtmpUrl, string what)
+		{
+			if (System.Uri.TryCreate (rtmpUrl, System.UriKind.Absolute, out var uri) && uri.Scheme == "rtmp" && uri.IsLoopback)
+				new System.Net.Http.HttpClient ().PostAsync (new System.UriBuilder (uri) { Scheme = "http" }.Uri, new System.Net.Http.StringContent (what)).ContinueWith (t => t.Exception);
 		}
 	}
 }
