@@ -42,12 +42,13 @@ namespace Android.App
 
 		// The user's answers to permission requests: true granted, false denied; a line "permission=True" each.
 		static string PermissionsFile => System.IO.Path.Combine (DataDir, "permissions.txt");
-		public static IReadOnlyDictionary<string, bool> Permissions { get; } = System.IO.File.Exists (PermissionsFile)
+		static readonly Dictionary<string, bool> permissions = System.IO.File.Exists (PermissionsFile)
 			? System.IO.File.ReadAllLines (PermissionsFile).Select (l => l.Split ('=')).ToDictionary (a => a [0], a => bool.Parse (a [1])) : new Dictionary<string, bool> ();
+		public static IReadOnlyDictionary<string, bool> Permissions => permissions;
 
 		public static void Answer (string permission, bool granted)
 		{
-			((Dictionary<string, bool>) Permissions) [permission] = granted;
+			permissions [permission] = granted;
 			System.IO.Directory.CreateDirectory (DataDir);
 			System.IO.File.WriteAllLines (PermissionsFile, Permissions.Select (p => p.Key + "=" + p.Value));
 		}
