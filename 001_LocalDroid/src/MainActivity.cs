@@ -28,12 +28,13 @@ namespace Local.Droid
         void Notification(IDictionary<string, object> Data)
         {
             string Get(string Key) => Data.TryGetValue(Key, out var Value) ? Value?.ToString() ?? "" : "";
-            if (!Open(Get("type"), Get("id"), "r") || !Native.NotificationAlertF) return;
-            var Intent0 = new Intent(this, typeof(MainActivity)).AddFlags(ActivityFlags.ReorderToFront).PutExtra("type", Get("type")).PutExtra("id", Get("id"));
+            string Type = Get("type"), Id = Get("id");
+            if (!Open(Type, Id, "r") || !Native.NotificationAlertF) return;
+            var Intent0 = new Intent(this, typeof(MainActivity)).AddFlags(ActivityFlags.ReorderToFront).PutExtra("type", Type).PutExtra("id", Id);
             var Manager = (NotificationManager)GetSystemService(NotificationService);
             Manager.CreateNotificationChannel(new NotificationChannel("Local", "Local", NotificationImportance.Default));
-            Manager.Notify(Get("id").GetHashCode(), new Notification.Builder(this, "Local").SetSmallIcon(Resource.Drawable.ImageStream).SetContentText(Get("body")).SetAutoCancel(true)
-                .SetContentIntent(PendingIntent.GetActivity(this, Get("id").GetHashCode(), Intent0, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable)).Build());
+            Manager.Notify(Id.GetHashCode(), new Notification.Builder(this, "Local").SetSmallIcon(Resource.Drawable.ImageStream).SetContentText(Get("body")).SetAutoCancel(true)
+                .SetContentIntent(PendingIntent.GetActivity(this, Id.GetHashCode(), Intent0, PendingIntentFlags.UpdateCurrent | PendingIntentFlags.Immutable)).Build());
         }
 
         protected override void OnNewIntent(Intent intent)

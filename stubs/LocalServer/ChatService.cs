@@ -205,16 +205,16 @@ namespace LocalServer
 		string Deliver (string token)
 		{
 			var users = Db.Rows ("select User_Id from Users where Fcm_Token=@p0 and Fcm_Token<>''", token).Select (r => (string) r ["User_Id"]).ToList ();
-			var data = new List<string> ();
+			var data = new List<object> ();
 			lock (Outbox) {
 				foreach (var user in users) {
 					var pushes = Outbox.Where (o => o.Kind == "push" && o.UserId == user).ToList ();
 					data.AddRange (pushes.Skip (delivered.GetValueOrDefault (user)).Select (o => o.Data.Split ('|', 3))
-						.Select (d => System.Text.Json.JsonSerializer.Serialize (new { type = d [0], id = d.ElementAtOrDefault (1) ?? "", body = d.ElementAtOrDefault (2) ?? "" })));
+						.Select (d => new { type = d [0], id = d.ElementAtOrDefault (1) ?? "", body = d.ElementAtOrDefault (2) ?? "" }));
 					delivered [user] = pushes.Count;
 				}
 			}
-			return "[" + string.Join (",", data) + "]";
+			return System.Text.Json.JsonSerializer.Serialize (data);
 		}
 
 		// ---- file store (S3) ----

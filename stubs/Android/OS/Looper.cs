@@ -37,7 +37,6 @@ namespace Android.OS
 			}
 		}
 
-
 		// The next action due, or null when none is due before until. When the queue runs dry the
 		// idle handlers run once, outside the lock (handed back as the action), before the thread waits.
 		Action Next (DateTime until)
@@ -120,7 +119,6 @@ namespace Android.OS
 			looper.Enqueue (action, TimeSpan.FromMilliseconds (delayMillis));
 			return true;
 		}
-
 	}
 
 	sealed class LooperSynchronizationContext : SynchronizationContext
