@@ -93,9 +93,9 @@ namespace Local.Droid
             // Replace with video.
             if (LiveViewPager0.Pages[1].UriF == "a")
             {
-                // The list index is read before VideoReplace so the pager can be returned to the
+                // The pager position is read before VideoReplace so the pager can be returned to the
                 // same item after the adapter is reset.
-                int  c = LiveViewPager0.Pages[1].Index;
+                int  c = LiveViewPager0.Pages[1].Position;
 
                 VideoReplace(1, ChatA.ChatId, ChatA.UserId, "v", ChatA.ServerId);
 
