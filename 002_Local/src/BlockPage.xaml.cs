@@ -318,9 +318,14 @@ namespace Local
 
 		// リストに存在するか確認
 
-			if (App.BlockPage0.List != null)
+			var List1 = App.BlockPage0.List;
+			if ((List1 == null || List1.Count == 0) && !string.IsNullOrEmpty(Helpers.Settings.BlockList))
 			{
-				foreach (var Block0 in App.BlockPage0.List)
+				List1 = Lib.Lib.StrObjXml<ObservableCollection<Block>>(Helpers.Settings.BlockList);
+			}
+			if (List1 != null)
+			{
+				foreach (var Block0 in List1)
 				{
 					if (Block0.UserId != null && Block0.UserId != "" && Block0.UserId == UserId)
 					{
