@@ -114,7 +114,7 @@ namespace Local
 	        AppLib.ReturnString0 = null;
 	        if (Tcs0 != null)
 	        {
-	            Tcs0.SetResult(new[] { "" });
+	            Tcs0.TrySetResult(new[] { "" });
 	        }
 	        else
 	        {
@@ -165,7 +165,7 @@ namespace Local
             // instead.
             if (Tcs0 != null)
             {
-                Tcs0.SetResult(new[] { Editor.Text });
+                Tcs0.TrySetResult(new[] { Editor.Text });
             }
             else
             {
