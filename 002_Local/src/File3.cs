@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -174,9 +175,9 @@ namespace Local
 				}
 	
 				CrossGeolocator.Current.DesiredAccuracy = AccuracyMeters;
+				Enabled = true;
 				Start ();
 				
-				Enabled = true;
 				return true;
 			}
 			catch
@@ -188,11 +189,19 @@ namespace Local
 		}
 		
         /// <summary>
-        /// async void: exceptions from StartListening are not seen by Beg's try/catch.
+        /// async void: exceptions from StartListening are not seen by Beg's try/catch, so they are handled here.
         /// </summary>
         public async void Start()
 		{
-			await StartListening ();
+			try
+			{
+				await StartListening ();
+			}
+			catch
+			{
+				Enabled = false;
+				Status = "x";
+			}
 		}
 
 		private async Task StartListening()
@@ -254,7 +263,7 @@ namespace Local
 					// Sends the last saved position with event "t". If PositionSet has not yet
 					// stored a position, PositionSave is null and the resulting exception is
 					// swallowed.
-					await RestService.Get("AppServiceLocalLocationSet", "UserId=" + UserId + "&FcmToken=" + WebUtility.UrlEncode(CrossFirebasePushNotification.Current.Token) + "&Event=t&Latitude=" + PositionSave.Latitude.ToString() + "&Longitude=" + PositionSave.Longitude.ToString());
+					await RestService.Get("AppServiceLocalLocationSet", "UserId=" + UserId + "&FcmToken=" + WebUtility.UrlEncode(CrossFirebasePushNotification.Current.Token) + "&Event=t&Latitude=" + PositionSave.Latitude.ToString(CultureInfo.InvariantCulture) + "&Longitude=" + PositionSave.Longitude.ToString(CultureInfo.InvariantCulture));
 				}
 				catch
 				{}
@@ -390,9 +399,9 @@ namespace Local
 				{
 					var RestService = new RestService.RestService(Constants.UrlRest);
                 
-					// Coordinates use the current culture's ToString, so in some locales the
-					// decimal separator is a comma.
-					var Responses0 = await RestService.Get("AppServiceLocalLocationSet", "UserId=" + UserId0 + "&FcmToken=" + WebUtility.UrlEncode(CrossFirebasePushNotification.Current.Token) + "&Event=" + Event + "&Latitude=" + PositionSave.Latitude.ToString() + "&Longitude=" + PositionSave.Longitude.ToString());
+					// Coordinates use the invariant culture, so the decimal separator is always a
+					// period.
+					var Responses0 = await RestService.Get("AppServiceLocalLocationSet", "UserId=" + UserId0 + "&FcmToken=" + WebUtility.UrlEncode(CrossFirebasePushNotification.Current.Token) + "&Event=" + Event + "&Latitude=" + PositionSave.Latitude.ToString(CultureInfo.InvariantCulture) + "&Longitude=" + PositionSave.Longitude.ToString(CultureInfo.InvariantCulture));
 					if (Responses0 != null && Responses0.Count > 0 && Responses0[0] == "True")
 					{
 					}
@@ -533,7 +542,7 @@ namespace Local
             var Coordinates1 = new Coordinates(Latitude1, Longitude1);
 
 			// Miles are turned into whole feet and truncated toward zero. For example, 0.1 mile
-			// gives 528 feet. A NaN from DistanceTo cast to int gives an unspecified value.
+			// gives 528 feet.
 			int Distance = (int)(Coordinates0.DistanceTo(Coordinates1, UnitOfLength.Miles) * 5280);
 			return Distance;
 		}
@@ -676,11 +685,11 @@ namespace Local
             var thetaRad = Math.PI * theta / 180;
 
             // Spherical law of cosines: cos(d) = sin φ1 sin φ2 + cos φ1 cos φ2 cos Δλ. For
-            // identical points rounding can push this slightly above 1, and Math.Acos then returns
-            // NaN.
+            // identical points rounding can push this slightly above 1, so it is clamped to
+            // [-1, 1] before Math.Acos.
             double dist = 
                 Math.Sin(baseRad) * Math.Sin(targetRad) + Math.Cos(baseRad) * Math.Cos(targetRad) * Math.Cos(thetaRad);
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Max(-1.0, Math.Min(1.0, dist)));
 
             dist = dist * 180 / Math.PI;
             // Degrees of arc become miles: 60 nautical miles per degree times 1.1515 statute miles
