@@ -148,9 +148,14 @@ namespace Local
       Note Note0
     )
     {
-      // When there is no file list, the previous binding's thumbnails stay as they were.
+      // When there is no file list, the previous binding's thumbnails are hidden.
       if (Note0.ImageFile == null || Note0.ImageFile.Count == 0)
       {
+        ImageFile = null;
+        for (int i = 0; i < ImageZ1; i++)
+        {
+          ImageStackLayout.Children[i].IsVisible = false;
+        }
         return;
       }
       // Reloading is skipped when the first file matches the cached one, since recycled cells
