@@ -15,6 +15,10 @@ namespace Local
     {
       base.OnBindingContextChanged();
       Hash Hash0 = (Hash)BindingContext;
+      if (Hash0 == null)
+      {
+        return;
+      }
       // Tags with 100 or more streams are shown in bold.
       if (Hash0.Count >= 100)
       {
