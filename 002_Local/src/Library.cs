@@ -169,7 +169,7 @@ namespace Local
 					Result[3] = Picker0.SelectedIndex.ToString();
 				}
 				await Navigation.PopModalAsync();
-				Tcs0.SetResult(Result);
+				Tcs0.TrySetResult(Result);
 			};
 
 			Button ButtonCancel = new Button
@@ -189,7 +189,7 @@ namespace Local
 				Result[2] = null;
 				Result[3] = null;
 				await Navigation.PopModalAsync();
-				Tcs0.SetResult(Result);
+				Tcs0.TrySetResult(Result);
 			};
 
 			StackLayout stackButton = new StackLayout
@@ -364,6 +364,9 @@ namespace Local
 			}
 			catch (Exception)
 			{
+				MediaStreamLarge = null;
+				MediaStreamSmall = null;
+				return "";
 			}
 			// Set Width & Height values
 			if (SizeLarge != 0)
@@ -515,9 +518,9 @@ namespace Local
 				result1 = await UploadFile(MediaStreamSmall, Folder, small_filename);
 			}
 
-			MediaStreamLarge.Position = 0;
 			if (MediaStreamLarge != null && MediaStreamLarge.Length != 0)
 			{
+				MediaStreamLarge.Position = 0;
 				result2 = await UploadFile(MediaStreamLarge, Folder, Filename);
 			}
 
@@ -532,7 +535,7 @@ namespace Local
 				if (await UploadFile1(ImageStream0, Folder, Filename))
 					break;
 			}
-			return true;
+			return i < 10;
 		}
 
 		public async Task<bool> UploadFile1(Stream ImageStream0, string Folder, string Filename)
