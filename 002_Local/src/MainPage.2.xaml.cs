@@ -156,7 +156,7 @@ namespace Local
         {
             IntroSet(false);
             SendMedia = new Media();
-            SendMediaFile = await SendMedia.TakeVideo();
+            SendMediaFile = await SendMedia.TakePhoto();
             // A cancelled capture returns null, which leaves the chat view unchanged.
             if (SendMediaFile == null) { return; }
             ChatStackLayout.BackgroundColor = Color.FromHex("f0f0f0");
@@ -391,7 +391,7 @@ namespace Local
                         // position. Contact messages use range 0, and if no position can be got,
                         // nothing is sent.
                         Plugin.Geolocator.Abstractions.Position Position0 = await App.Location0.PositionSetRetry("e");
-                        if (Position0 == null) { return; }
+                        if (Position0 == null) { CustomerEnterTimeout1(); return; }
                         Latitude = Position0.Latitude;
                         Longitude = Position0.Longitude;
                         if (LocationContactF == "l")
@@ -415,7 +415,7 @@ namespace Local
                     "&UserId=" + App.UserId + "&UserName=" + App.UserName + "&UserPhoto=" + App.SettingsA[19, 3] + 
                     "&MessageId=" + MessageId + "&Comment=" + System.Net.WebUtility.UrlEncode(Comment) + "&Cookie=" + 
                     Local.Helpers.Settings.Cookie + "&FcmToken=" + Plugin.FirebasePushNotification.CrossFirebasePushNotification.Current.Token + 
-                    "&Latitude=" + Latitude.ToString() + "&Longitude=" + Longitude.ToString() + 
+                    "&Latitude=" + Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&Longitude=" + Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                     "&Range=" + Range.ToString() + "&ImageFile=" + SendFile + 
                     "&ContactUserId=" + ContactUserId + "&PublicPrivateF=&Note=" + Note);
                 // A reply counts as successful only when it is non-null, non-empty and its first
@@ -427,6 +427,7 @@ namespace Local
                 }
                 else
                 {
+                    CustomerEnterTimeout1();
                     await DisplayAlert("", MessageFail, "OK");
                 }
             }
@@ -465,6 +466,7 @@ namespace Local
                 }
                 else
                 {
+                    CustomerEnterTimeout1();
                     await DisplayAlert("", MessageFail, "OK");
                 }
             }
