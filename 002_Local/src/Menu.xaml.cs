@@ -192,7 +192,7 @@ namespace Local {
    // App.ProfilePage0.
    App.ProfilePage2 = new ProfilePage("m");
    App.ProfilePage2.Beg(UserId, true, "");
-   PopModalAsyncAll();
+   await PopModalAll1();
    await App.Menu0.Detail.Navigation.PushModalAsync(App.ProfilePage2);
    App.Menu0.Detail.Focus();
    App.ProfilePage2.NoteListGet(true);
@@ -201,7 +201,7 @@ namespace Local {
    AppLib.HapticLight();
    App.ProfilePage2 = new ProfilePage("h");
    App.ProfilePage2.Beg(HashId, false, HashName);
-   PopModalAsyncAll();
+   await PopModalAll1();
    await App.Menu0.Detail.Navigation.PushModalAsync(App.ProfilePage2);
    App.Menu0.Detail.Focus();
    App.ProfilePage2.NoteListGet(true);
@@ -398,6 +398,9 @@ namespace Local {
    }
   }
   public static async void PopModalAsyncAll() {
+   await PopModalAll1();
+  }
+  private static async Task PopModalAll1() {
    // The count is read once, because the modal stack shrinks with every pop.
    int Count = App.Menu0.Detail.Navigation.ModalStack.Count;
    for (int i = 0; i < Count; i++) {
