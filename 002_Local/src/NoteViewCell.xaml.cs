@@ -123,8 +123,12 @@ namespace Local
 		{
 			base.OnBindingContextChanged();
 			// The cast throws if the cell is bound to anything other than a Note, and a null
-			// context would fail in OnBindingContextChanged1.
+			// context leaves the cell as it is.
 			Note item = (Note)BindingContext;
+			if (item == null)
+			{
+				return;
+			}
 			OnBindingContextChanged1(item);
 		}
 		//----------------------------------------------------------------------------------------
