@@ -47,6 +47,7 @@ namespace Local
 			App.PageOnAppearing(this, safeAreaTop: (Device.RuntimePlatform == Device.iOS && Lib.Lib.VersionCompare(DeviceInfo.VersionString, "11.0") >= 0 ? On<iOS>().SafeAreaInsets().Top : -1));
 
 			PermissionSet();
+			MessageClear();
 		}
 
 		// Beg
@@ -315,6 +316,9 @@ namespace Local
 
 				// Check permission
 				PermissionSet();
+				var MessageText = MessageLabel.Text;
+				MessageClear();
+				MessageLabel.Text = MessageText;
 			}
 		}
 
