@@ -1115,8 +1115,8 @@ namespace Local
 
 			List<string> ReturnA = await RestService0.Get("AppServiceLiveContact",
 				"UserName=" + Person[0] +
-				"&Email=" + Person[2] +
-				"&Phone=" + Person[1]);
+				"&Email=" + WebUtility.UrlEncode(Person[2]) +
+				"&Phone=" + WebUtility.UrlEncode(Person[1]));
 
 			if (ReturnA != null && ReturnA.Count != 0)
 			{
@@ -1244,8 +1244,8 @@ namespace Local
 				"UserId=" + App.UserId +
 				"&Username=" + App.UserName +
 				"&Name=" + WebUtility.UrlEncode(App.SettingsA[2, 3]?.ToString() + " " + App.SettingsA[3, 3]?.ToString()) +
-				"&Phone=" + Phone +
-				"&Email=" + Email);
+				"&Phone=" + WebUtility.UrlEncode(Phone) +
+				"&Email=" + WebUtility.UrlEncode(Email));
 			if (returnA == null || returnA.Count == 0 || returnA[0] != "True")
 			{
 				await DisplayAlert("", "Unable to send invitation", "OK");
