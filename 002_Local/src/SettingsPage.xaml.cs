@@ -393,7 +393,7 @@ namespace Local
 			try
             {
                 var RestService0 = new RestService.RestService(Constants.UrlRest);
-                var Return1 = await RestService0.Get("AppServiceSettingsSet", $"Key={App.KeyMethod}&UserId={UserId}&User0={User0.Text}&Password={Password.Text}&Email={Email.Text}&Table=Users&Query=User_Id='" + UserId + "'&Data=" + Lib.Lib.StrListColTypVal(App.SettingsA));
+                var Return1 = await RestService0.Get("AppServiceSettingsSet", $"Key={App.KeyMethod}&UserId={UserId}&User0={WebUtility.UrlEncode(User0.Text)}&Password={WebUtility.UrlEncode(Password.Text)}&Email={WebUtility.UrlEncode(Email.Text)}&Table=Users&Query=User_Id='" + UserId + "'&Data=" + Lib.Lib.StrListColTypVal(App.SettingsA));
                 if (Return1 != null && Return1.Count > 0)
                 {
                     if (Return1[0] == "True")
