@@ -84,6 +84,8 @@ namespace Local
                 TileA[i, 2] = W;
                 TileA[i, 3] = H;
                 TileA[i, 6] = Z;
+                if (StackLayoutA[i] != null)
+                    TileAbsoluteLayout.Children.Remove(StackLayoutA[i]);
                 StackLayoutA[i] = new StackLayout
                 {
                     VerticalOptions = LayoutOptions.Center,
@@ -232,8 +234,8 @@ namespace Local
         }
         /// <summary>
         /// Scans the display in FitInc steps, row by row, for the first top-left point where tile
-        /// Id fits inside the insets and the margin, and does not touch any tile with a lower
-        /// index. On success it stores X and Y in TileA; on failure they keep their old values.
+        /// Id fits inside the insets and the margin, and does not touch any visible tile with a
+        /// lower index. On success it stores X and Y in TileA; on failure they keep their old values.
         /// </summary>
         private bool TileFit(int Id, int Left, int Top, int Right, int Bottom, int Margin)
         {
@@ -255,6 +257,8 @@ namespace Local
                     {
                         for (int i = 0; i < Id; i++)
                         {
+                            if (!StackLayoutA[i].IsVisible)
+                                continue;
                             W = TileA[i, 0];
                             H = TileA[i, 1];
                             // Two spans overlap when either one starts inside the other, widened
