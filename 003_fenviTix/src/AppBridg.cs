@@ -222,7 +222,7 @@ namespace fenviTix
 				}
 			} catch (Exception) {
 			}
-			return "Error";
+			return "OK";
 
 		}
 
@@ -590,6 +590,8 @@ namespace fenviTix
 				{
 					await Relogin();
 
+					requestForm = string.Format("s={0}&m={1}&c={2}", SessionCacheHandler.SessionId, byMethod, andDataString);
+					content = new StringContent (requestForm, System.Text.Encoding.UTF8, "application/json");
 					response = await client.PostAsync(uri, content);
 					httpResult = response.Content.ReadAsStringAsync().Result;
 
@@ -616,6 +618,10 @@ namespace fenviTix
 
 				if (response.IsSuccessStatusCode && (int)response.StatusCode == 200)
 				{
+					if (toArray)
+					{
+						return JsonConvert.DeserializeObject<List<object>>(toCast);
+					}
 					return JsonConvert.DeserializeObject<Dictionary<string, object>>(toCast);
 				}
 			}
