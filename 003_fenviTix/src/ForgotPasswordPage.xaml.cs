@@ -29,7 +29,6 @@ namespace fenviTix
 	        if (status == "")
 	        {
 	            await DisplayAlert("FenviTix", "Parolanız sıfırlandı, daha fazla bilgi ile kısa bir süre bir e-posta alacaksınız.", "tamam");
-	            await UserService.ForgotPassword(Email.Text);
 	            await Navigation.PopAsync();
 	        } else
 	        {
