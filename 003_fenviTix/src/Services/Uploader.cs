@@ -70,9 +70,9 @@ namespace fenviTix.Services
                         var body = await SetFileToUpload(fileType);
                         formData.Add(bytesContent, "file", string.Format("{0}.{1}", body, ext));
 
-                        await client.PostAsync(string.Format("{0}/AppUploadFile/{1}", CoreConfig.directURL, body), formData);
+                        var uploadResponse = await client.PostAsync(string.Format("{0}/AppUploadFile/{1}", CoreConfig.directURL, body), formData);
 
-                        return true;
+                        return uploadResponse.IsSuccessStatusCode;
                     }
                     catch (Exception)
                     {
