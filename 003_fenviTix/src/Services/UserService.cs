@@ -49,10 +49,10 @@ namespace fenviTix.Services
 
 			var realPW = userLastLogin.password;
 
-			await UserService.LoginUser(userLastLogin);
+			var loginError = await UserService.LoginUser(userLastLogin);
 
 			var loggedInUser = _loggedInUser;
-			if (loggedInUser != null && loggedInUser.id != null) //userLogin successful!
+			if (string.IsNullOrEmpty(loginError) && loggedInUser != null && loggedInUser.id != null) //userLogin successful!
 			{
 				loggedInUser.password = realPW;            //change to real PW
 				_loggedInUser = loggedInUser;               //define logged in user
@@ -71,7 +71,7 @@ namespace fenviTix.Services
 			string userdataAsJson = JsonConvert.SerializeObject(new { request = userToLogin.email, verifytoken = userToLogin.password });
 
 			var response = await ServerRequestService.call("AppLogin", userdataAsJson);
-			if (response.GetType().ToString().Contains(nameof(ErrorResponse)))
+			if (response == null || response.GetType().ToString().Contains(nameof(ErrorResponse)))
 			{
 				ErrorResponse serverResponse = (JsonConvert.DeserializeObject<ErrorResponse>(JsonConvert.SerializeObject((response))));
 				return "Error";
@@ -111,6 +111,7 @@ namespace fenviTix.Services
             }
 
             User serverUser = (JsonConvert.DeserializeObject<User>(JsonConvert.SerializeObject(response)));
+            if (serverUser == null) return "Error";
 			serverUser.profileimageURL = "http://oneliveserver.example/Do/AppGetFile/User/" + serverUser.id + "/profileImage/0";
 
             _loggedInUser = serverUser;
