@@ -68,10 +68,13 @@ namespace fenviTix
             // The count is taken before any removal, so the later checks compare against the
             // original size, not the shrinking list.
             int i = streamerList.Count;
+            first.IsVisible = i > 0;
+            second.IsVisible = i > 1;
+            third.IsVisible = i > 2;
             if (i > 0)
             {
-                // Slots are only made visible, never hidden, so when a later result has fewer
-                // entries, slots from an earlier result stay shown with their old contents.
+                // Slots beyond the size of this result are hidden above, so contents from an
+                // earlier result are not left shown.
                 first.IsVisible = true;
                 firstuserImage.Source = streamerList[0].profileimageURL;
                 firstnickName.Text = streamerList[0].firstName;
