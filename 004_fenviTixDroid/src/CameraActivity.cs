@@ -250,6 +250,7 @@ namespace fenviTix.Droid
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            getMessage = false;
             StopStreaming();
 
             if (isFlashOn)
