@@ -67,6 +67,10 @@ namespace fenviTix.Droid
 				var profileImage = view.FindViewById<CircleImageView>(Resource.Id.profileImage);
 				profileImage.SetImageBitmap(UserMessages[position].profileimage);
 			}
+			else
+			{
+				view.FindViewById<CircleImageView>(Resource.Id.profileImage).SetImageBitmap(null);
+			}
 			
 			return view;
 		}
