@@ -348,6 +348,7 @@ namespace fenviTix.Droid
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            getMessage = false;
             // stopWtching is set only by the exit label, so the stop-viewing call is made only
             // when leaving that way.
             if (stopWtching)
@@ -366,8 +367,7 @@ namespace fenviTix.Droid
         public async void StartGettingMessages()
         {
             // The callback returns getMessage, so polling every two seconds continues until the
-            // exit label sets it false; leaving another way (back, streamer picture) leaves it
-            // true and the timer keeps running.
+            // exit label or OnDestroy sets it false.
             Xamarin.Forms.Device.StartTimer(TimeSpan.FromSeconds(2), () =>
             {
                 unixTimestampFix = unixTimestamp;
