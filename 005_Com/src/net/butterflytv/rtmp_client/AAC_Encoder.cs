@@ -11,6 +11,8 @@ namespace net.butterflytv.rtmp_client
     {
         private MediaCodec codec;
 
+        private bool started;
+
         public AAC_Encoder()
         {
         }
@@ -34,11 +36,13 @@ namespace net.butterflytv.rtmp_client
         public void start()
         {
             this.codec.Start();
+            this.started = true;
         }
 
         public void stop()
         {
             this.codec.Stop();
+            this.started = false;
         }
 
         public void loop(AudioRecord player)
@@ -53,7 +57,11 @@ namespace net.butterflytv.rtmp_client
             
             long pts = 0;
             
-            this.codec.Start();
+            if (!this.started)
+            {
+                this.codec.Start();
+                this.started = true;
+            }
 
             while (recording)
             {
@@ -72,6 +80,7 @@ namespace net.butterflytv.rtmp_client
             }
 
             this.codec.Stop();
+            this.started = false;
         }
     }
 }
