@@ -111,6 +111,10 @@ namespace Local
     {
       base.OnBindingContextChanged();
       Note Note0 = (Note)BindingContext;
+      if (Note0 == null)
+      {
+        return;
+      }
       // Hash1Get must run first because it fills Note0.ImageFile, which ContextImage reads below.
       Hash1Get(Note0, Note0.HashI);
       if (Note0.Background == "0")

@@ -23,6 +23,10 @@ namespace Local
         {
             base.OnBindingContextChanged();
             var Message0 = (Message)BindingContext;
+            if (Message0 == null)
+            {
+                return;
+            }
             CustomerRateF = false;
 
             if (Message0.UserPhoto != null && Message0.UserPhoto != "")

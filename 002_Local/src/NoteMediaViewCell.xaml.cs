@@ -45,6 +45,10 @@ namespace Local
             base.OnBindingContextChanged();
             int i;
             var Note0 = (Note)BindingContext;
+            if (Note0 == null)
+            {
+                return;
+            }
             if ((Note0.ImageFile != null) && (Note0.ImageFile.Count != 0))
             {
                 // The images are reloaded only when the first file changes, which avoids flicker

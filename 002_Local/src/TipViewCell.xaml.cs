@@ -18,9 +18,13 @@ namespace Local
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            // The cast throws if the binding context is not a Note; a null context makes the Note0
-            // property reads below throw.
+            // The cast throws if the binding context is not a Note; a null context leaves the cell
+            // as it is.
             var Note0 = (Note)BindingContext;
+            if (Note0 == null)
+            {
+                return;
+            }
             int height = 0;
 
             // Get tip

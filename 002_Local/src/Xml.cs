@@ -16,6 +16,10 @@ namespace Local
         {
               base.OnBindingContextChanged();
               Contact Contact0 = ((Contact)BindingContext);
+              if (Contact0 == null)
+              {
+                  return;
+              }
 
               // In mode "i" every detail row, the photo column and the icons collapse to leave a
               // compact name-only row; the else branch must restore each of them, because a reused
@@ -280,6 +284,10 @@ namespace Local
         {
               base.OnBindingContextChanged();
               Event Event0 = (Event)BindingContext;
+              if (Event0 == null)
+              {
+                  return;
+              }
 
               // Events created after the stored EventListGetDate get the red marker; assigning the
               // empty source clears a marker left by a reused cell.
