@@ -137,7 +137,7 @@ public class FenviTixTests : IDisposable
 		phone.WaitFor ("Parolanız sıfırlandı");
 		phone.Do ("tap tamam");
 		phone.WaitFor ("WelcomePage");
-		Assert.Contains ("AppForgotPassword: A@fenvitix.example", server.Store.Mails);
+		Assert.Single (server.Store.Mails, "AppForgotPassword: A@fenvitix.example".Equals);   // one request, one mail
 	}
 
 	[Fact]
@@ -290,7 +290,7 @@ public class FenviTixTests : IDisposable
 		phone.Do ("tap Bağışçılar");
 		phone.WaitFor ("[firstnickName] Label \"A\"");          // donators of the month
 		phone.Do ("tap heuteButton");
-		phone.WaitFor ("[firstnickName] Label \"C\"");          // donators of the week
+		Assert.DoesNotContain ("[secondnickName]", phone.WaitFor ("[firstnickName] Label \"C\""));   // donators of the week: C alone, the month's second slot hidden
 	}
 
 	[Fact]
