@@ -41,39 +41,34 @@ namespace fenviTix.AppBridge
 		static public async Task<object> _callViaHTTP(string method, string jsonString)
 		{
 			// Stays null if PostAsync throws before a response arrives.
-			HttpResponseMessage httpRequest = null;
+			HttpResponseMessage httpResponse = null;
 			// If the request or parsing throws, this plain Object is what the caller gets, so any
 			// cast the caller makes to an expected type will fail.
 			var resultData = new Object ();
 
-			//Cretate new packed for the server
-			var requestPack = new RequestsPackage<string, string> (method, jsonString);
-
 			//PACK STUFFS TOGHETER!
 			string serializedPack = string.Format("m={0}&c={1}", method, jsonString);
-			string packed = JsonConvert.SerializeObject (requestPack);
 
 			try
 			{
 				var postContent = new StringContent (serializedPack, Encoding.UTF8, "application/json");
 
 				var url = new Uri(string.Format(CoreConfig.bridgeURL));
-				httpRequest = await client.PostAsync(url, postContent);
-				var poooop = httpRequest.Content.ReadAsStringAsync ().Result;
+				httpResponse = await client.PostAsync(url, postContent);
 
 				// Only exactly 200 counts as success; other 2xx codes such as 204 go to the error
 				// branch.
-				if (httpRequest.IsSuccessStatusCode && ((int)httpRequest.StatusCode)==200)
+				if (httpResponse.IsSuccessStatusCode && ((int)httpResponse.StatusCode)==200)
 				{
 	
-					ServerRequestResponse serverResponse = JsonConvert.DeserializeObject<ServerRequestResponse> (httpRequest.Content.ReadAsStringAsync ().Result);
+					ServerRequestResponse serverResponse = JsonConvert.DeserializeObject<ServerRequestResponse> (httpResponse.Content.ReadAsStringAsync ().Result);
 					resultData = serverResponse.Data;
 				}
 				else 
 				{
 					// Non-200 replies are read as ServerRequestError, but only their Data is
 					// returned, so the caller cannot tell an error result from a success.
-					ServerRequestError serverResponse = JsonConvert.DeserializeObject<ServerRequestError> (httpRequest.Content.ReadAsStringAsync ().Result);
+					ServerRequestError serverResponse = JsonConvert.DeserializeObject<ServerRequestError> (httpResponse.Content.ReadAsStringAsync ().Result);
 					resultData = serverResponse.Data;
 				}
 
