@@ -64,14 +64,14 @@ namespace Local
 				// every entry after it is dropped too.
 				while(true)
 				{
-					string UserId0 = Lib.Lib.StrGet(M, "[b0]", "[e0]", i);
-					if (UserId0 == null) break;
-					string UserName0 = Lib.Lib.StrGet(M, "[b1]", "[e1]", i);
+					string UserName0 = Lib.Lib.StrGet(M, "[b0]", "[e0]", i);
 					if (UserName0 == null) break;
-					string MessageId0 = Lib.Lib.StrGet(M, "[b2]", "[e2]", i);
+					string UserId0 = Lib.Lib.StrGet(M, "[b1]", "[e1]", i);
+					if (UserId0 == null) break;
+					string UserPhoto0 = Lib.Lib.StrGet(M, "[b2]", "[e2]", i);
+					if (UserPhoto0 == null) break;
+					string MessageId0 = Lib.Lib.StrGet(M, "[b3]", "[e3]", i);
 					if (MessageId0 == null) break;
-					string Text0 = Lib.Lib.StrGet(M, "[b3]", "[e3]", i);
-					if (Text0 == null) break;
 					string UpdateDate0 = Lib.Lib.StrGet(M, "[b4]", "[e4]", i);
 					if (UpdateDate0 == null) break;
 					string La = Lib.Lib.StrGet(M, "[b5]", "[e5]", i);
@@ -80,10 +80,10 @@ namespace Local
 					if (Lo == null) break;
 					string Note0 = Lib.Lib.StrGet(M, "[b7]", "[e7]", i);
 					if (Note0 == null) break;
-					string UserPhoto0 = Lib.Lib.StrGet(M, "[b8]", "[e8]", i);
-					if (UserPhoto0 == null) break;
-					string ImageFile0 = Lib.Lib.StrGet(M, "[b9]", "[e9]", i);
+					string ImageFile0 = Lib.Lib.StrGet(M, "[b8]", "[e8]", i);
 					if (ImageFile0 == null) break;
+					string Text0 = Lib.Lib.StrGet(M, "[b9]", "[e9]", i);
+					if (Text0 == null) break;
 					string CountLike0 = Lib.Lib.StrGet(M, "[b10]", "[e10]", i);
 					if (CountLike0 == null) break;
 					string CountView0 = Lib.Lib.StrGet(M, "[b11]", "[e11]", i);
@@ -114,11 +114,11 @@ namespace Local
 						Distance = "";
 					}
 
-					if (UserId0 == App.UserName)
+					if (UserName0 == App.UserName)
 						InOut = "o";
 					else
 						InOut = "i";
-					ChatListAdd(InOut, ChatId, UserName0, UserId0, MessageId0, Text0, ImageFile0, Lib.Lib.ConvertDateTimeString(UpdateDate0), Distance, w, Latitude, Longitude, Note0, Link, Link, false, UserPhoto0, null, Like.Get(Text0), Lib.Lib.ConvertIntString(CountLike0), Lib.Lib.ConvertIntString(CountView0));
+					ChatListAdd(InOut, ChatId, UserId0, UserName0, UserPhoto0, MessageId0, Text0, Lib.Lib.ConvertDateTimeString(UpdateDate0), Distance, w, Latitude, Longitude, Note0, Link, Link, false, ImageFile0, null, Like.Get(MessageId0), Lib.Lib.ConvertIntString(CountLike0), Lib.Lib.ConvertIntString(CountView0));
 					i = i + 1;
 				}
 				LocalChatListRemove();
