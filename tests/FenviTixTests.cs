@@ -285,11 +285,11 @@ public class FenviTixTests : IDisposable
 		server.Store.Donations.Add ((c, d, 3, DateTime.UtcNow));
 		using var phone = SignedIn ("A", "En iyi 10");
 		phone.WaitFor ("[firstnickName] Label \"D\"");          // streamers of the week
-		phone.Do ("tap WocheButton");
+		phone.Do ("tap monthButton");
 		phone.WaitFor ("[firstnickName] Label \"B\"");          // streamers of the month
 		phone.Do ("tap Bağışçılar");
 		phone.WaitFor ("[firstnickName] Label \"A\"");          // donators of the month
-		phone.Do ("tap heuteButton");
+		phone.Do ("tap weekButton");
 		Assert.DoesNotContain ("[secondnickName]", phone.WaitFor ("[firstnickName] Label \"C\""));   // donators of the week: C alone, the month's second slot hidden
 	}
 

@@ -29,8 +29,8 @@ namespace fenviTix
                 if (Device.OS == TargetPlatform.Android)
                     {
                     firstButton.BackgroundColor = Color.Silver;
-                        heuteBg.IsVisible = false;
-                WocheBg.IsVisible = false;
+                        weekBg.IsVisible = false;
+                monthBg.IsVisible = false;
                 }
 		}
         
@@ -102,12 +102,12 @@ namespace fenviTix
             listView.ItemsSource =streamerList ;
         }
 
-        private void Toheute(object sender, EventArgs e)
+        private void ToWeek(object sender, EventArgs e)
         {
-            WocheButton.BackgroundColor = Color.Silver;
-            heuteButton.BackgroundColor = Color.White;
-            heuteBg.BackgroundColor = Color.White;
-            WocheBg.BackgroundColor = Color.Silver;
+            monthButton.BackgroundColor = Color.Silver;
+            weekButton.BackgroundColor = Color.White;
+            weekBg.BackgroundColor = Color.White;
+            monthBg.BackgroundColor = Color.Silver;
               // The green bar marks the streamers tab as selected; the tab state is read back from
               // the colours.
               if (richestline.BackgroundColor == Color.FromHex(UIConfig.Green))
@@ -121,13 +121,13 @@ namespace fenviTix
               }
         }
 
-        private void ToWoche(object sender, EventArgs e)
+        private void ToMonth(object sender, EventArgs e)
 
         {
-            WocheButton.BackgroundColor = Color.White;
-            heuteButton.BackgroundColor = Color.Silver;
-            heuteBg.BackgroundColor = Color.Silver;
-            WocheBg.BackgroundColor = Color.White;
+            monthButton.BackgroundColor = Color.White;
+            weekButton.BackgroundColor = Color.Silver;
+            weekBg.BackgroundColor = Color.Silver;
+            monthBg.BackgroundColor = Color.White;
          
               if (richestline.BackgroundColor == Color.FromHex(UIConfig.Green))
               {
@@ -149,7 +149,7 @@ namespace fenviTix
             mostline.BackgroundColor = Color.White;
 
             // A white period button marks the week view as active.
-            if (heuteButton.BackgroundColor == Color.White)
+            if (weekButton.BackgroundColor == Color.White)
             {
                 GetStreamersWeek();
             }
@@ -164,7 +164,7 @@ namespace fenviTix
             mostline.BackgroundColor = Color.FromHex(UIConfig.Green);
 
 
-            if (heuteButton.BackgroundColor == Color.White)
+            if (weekButton.BackgroundColor == Color.White)
             {
                 GetDonatorsWeek();
             }
