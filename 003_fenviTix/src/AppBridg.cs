@@ -263,11 +263,11 @@ namespace fenviTix
 			return messages;
 		}
 
-		public async Task<string> AppWriteMessage (string meassage, string conversation) {
+		public async Task<string> AppWriteMessage (string message, string conversation) {
 			var requestForm = JsonConvert.SerializeObject (
 				new
 				{
-					message = meassage,
+					message = message,
 					conversation = conversation
 				}
 			);

@@ -124,7 +124,7 @@ namespace fenviTix
 			DependencyService.Get<IInAppPurchasePage> ().buySVIP ();
 		}
 
-		public async Task InAppPurchase (int numberofCoins, string productId, double cost)
+		public async Task InAppPurchase (int numberOfCoins, string productId, double cost)
 		{
 			UserDialogs.Instance.ShowLoading (null);
 			if (await CheckPurchase (productId) == false) {
@@ -149,7 +149,7 @@ namespace fenviTix
 
 					} else {
 						//purchased
-						await UpdateCoins (numberofCoins);
+						await UpdateCoins (numberOfCoins);
 						MixpanelRequest.trackPayment ("New Payment", _user.id, cost + " Euro");
 						await DisplayAlert ("FenviTix", "İşlem başarısı", "tamam");
 						OnAppearing ();

@@ -52,7 +52,7 @@ namespace fenviTix
                 {
                     await DisplayAlert("Welcome", "Lütfen e-postanızı kontrol edin ve hesabınızı etkinleştirin.", "tamam");
 
-                    AppBridge.MixpanelRequest.trackRegistredUser("New User Registred");
+                    AppBridge.MixpanelRequest.trackRegisteredUser("New User Registred");
 
                     // Returning to the root drops this page, so a second tap cannot register the
                     // same data again.

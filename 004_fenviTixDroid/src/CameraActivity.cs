@@ -163,7 +163,7 @@ namespace fenviTix.Droid
                     {
                         SendChat.Visibility = ViewStates.Visible;
                         Edittext.Visibility = ViewStates.Visible;
-                        margin.SetMargins(0, 0, 0, pxToDp(100));
+                        margin.SetMargins(0, 0, 0, dpToPx(100));
                         mSwipeRefresh.LayoutParameters = margin;
                     }
                     chatopen = true;
@@ -186,7 +186,7 @@ namespace fenviTix.Droid
                 {
                     SendChat.Visibility = ViewStates.Visible;
                     Edittext.Visibility = ViewStates.Visible;
-                    margin.SetMargins(0, 0, 0, pxToDp(100));
+                    margin.SetMargins(0, 0, 0, dpToPx(100));
                     mSwipeRefresh.LayoutParameters = margin;
                     edittextenabled = true;
                 }
@@ -331,16 +331,15 @@ namespace fenviTix.Droid
             return imageBitmap;
         }
 
-        public async void WriteMessage(string messgae, string conversation)
+        public async void WriteMessage(string message, string conversation)
         {
-            var jsonString = await App.Bridge.AppWriteMessage(messgae, conversation);
+            await App.Bridge.AppWriteMessage(message, conversation);
         }
 
-        public int pxToDp(int px)
+        public int dpToPx(int dp)
         {
             DisplayMetrics displayMetrics = Resources.DisplayMetrics;
-            int dp = (int)(px * displayMetrics.Density + 0.5);
-            return dp;
+            return (int)(dp * displayMetrics.Density + 0.5);
         }
 
         protected override void OnResume()

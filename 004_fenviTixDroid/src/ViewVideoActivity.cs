@@ -52,7 +52,7 @@ namespace fenviTix.Droid
         public string conversationId;
         private string streamerId;
         private string videoUrl;
-        private bool stopWtching;
+        private bool stopWatching;
         private CircleImageView streamerPic;
         User _user;
 
@@ -76,7 +76,7 @@ namespace fenviTix.Droid
             tvExit.Click += (c, @as) =>
             {
                 getMessage = false;
-                stopWtching = true;
+                stopWatching = true;
                 Finish();
             };
             streamerPic = (CircleImageView)FindViewById(Resource.Id.imagestreamer);
@@ -146,7 +146,7 @@ namespace fenviTix.Droid
                     {
                         SendChat.Visibility = ViewStates.Visible;
                         Edittext.Visibility = ViewStates.Visible;
-                        listViewMarginParams.SetMargins(0, 0, 0, pxToDp(100));
+                        listViewMarginParams.SetMargins(0, 0, 0, dpToPx(100));
                         mSwipeRefresh.LayoutParameters = listViewMarginParams;
                     }
                     chatopen = true;
@@ -168,7 +168,7 @@ namespace fenviTix.Droid
                 {
                     SendChat.Visibility = ViewStates.Visible;
                     Edittext.Visibility = ViewStates.Visible;
-                    listViewMarginParams.SetMargins(0, 0, 0, pxToDp(100));
+                    listViewMarginParams.SetMargins(0, 0, 0, dpToPx(100));
                     mSwipeRefresh.LayoutParameters = listViewMarginParams;
                     edittextenabled = true;
                 }
@@ -227,9 +227,9 @@ namespace fenviTix.Droid
                 await App.Bridge.AppUpdateCoins(0);
             }
             else { 
-            var response = await App.Bridge.AppUpdateCoins(_currentCoins);
+            await App.Bridge.AppUpdateCoins(_currentCoins);
             // The credit is always 1, whatever usedCoins is.
-            var update = await App.Bridge.AppUpdateEarnedCoins(streamerId, 1);
+            await App.Bridge.AppUpdateEarnedCoins(streamerId, 1);
             WriteMessage("1 jeton gönderildi", conversationId);
             }
         }
@@ -296,14 +296,12 @@ namespace fenviTix.Droid
         }
 
         /// <summary>
-        /// Despite the name, this turns a dp value into pixels: 100 at density 2.0 gives (int)(200
-        /// + 0.5) = 200.
+        /// Turns a dp value into pixels: 100 at density 2.0 gives (int)(200 + 0.5) = 200.
         /// </summary>
-        public int pxToDp(int px)
+        public int dpToPx(int dp)
         {
             DisplayMetrics displayMetrics = this.Resources.DisplayMetrics;
-            int dp = (int)((px) * displayMetrics.Density + 0.5);
-            return dp;
+            return (int)((dp) * displayMetrics.Density + 0.5);
         }
 
       public async void AppGetMessages(int startTime,string conversation)
@@ -349,20 +347,20 @@ namespace fenviTix.Droid
         {
             base.OnDestroy();
             getMessage = false;
-            // stopWtching is set only by the exit label, so the stop-viewing call is made only
+            // stopWatching is set only by the exit label, so the stop-viewing call is made only
             // when leaving that way.
-            if (stopWtching)
+            if (stopWatching)
             {
                  minsViewers();
             }
         }
         public async void minsViewers()
         {
-            var response = await App.Bridge.AppStopViewing(streamerId);
+            await App.Bridge.AppStopViewing(streamerId);
         }
-        public async void WriteMessage(string messgae,string conversation)
+        public async void WriteMessage(string message,string conversation)
         {
-            var response = await App.Bridge.AppWriteMessage(messgae, conversation);
+            await App.Bridge.AppWriteMessage(message, conversation);
         }
         public async void StartGettingMessages()
         {

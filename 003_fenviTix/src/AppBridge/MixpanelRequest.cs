@@ -16,12 +16,11 @@ namespace fenviTix.AppBridge
 		/// async void means callers cannot await this or observe its exceptions; the response is
 		/// never checked.
 		/// </summary>
-		public static async void trackRegistredUser (string eventName)
+		public static async void trackRegisteredUser (string eventName)
 		{
 			//Create package
 			string eventString = "{\"event\":\""+eventName+"\",\"properties\":{\"token\":\"<MIXPANEL_TOKEN>\"}}";
 			//Create the base64 string
-			System.Text.Encoding.UTF8.GetBytes(eventString);
 			var encoded = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(eventString));
 
 			//Create url
@@ -29,19 +28,18 @@ namespace fenviTix.AppBridge
 
 			var urlWithEvent = string.Format("{0}{1}",mixPanelUrl,encoded);
 
-			var response = await client.GetAsync(urlWithEvent);
+			await client.GetAsync(urlWithEvent);
 		}
 
 
 		/// <summary>
-		/// Same as trackRegistredUser, with UserId and Price added as string properties.
+		/// Same as trackRegisteredUser, with UserId and Price added as string properties.
 		/// </summary>
 		public static async void trackPayment(string newPayment, string userId, string price)
 		{
 			//Create package
 			string eventString = "{\"event\":\""+newPayment+"\",\"properties\":{\"token\":\"<MIXPANEL_TOKEN>\",\"UserId\":\""+userId+"\",\"Price\":\""+price+"\"}}";
 			//Create the base64 string
-			System.Text.Encoding.UTF8.GetBytes(eventString);
 			var encoded = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(eventString));
 
 			//Create url
@@ -49,7 +47,7 @@ namespace fenviTix.AppBridge
 
 			var urlWithEvent = string.Format("{0}{1}",mixPanelUrl,encoded);
 
-			var response = await client.GetAsync(urlWithEvent);
+			await client.GetAsync(urlWithEvent);
 		}
 	}
 
