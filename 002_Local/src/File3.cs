@@ -543,8 +543,7 @@ namespace Local
 
 			// Miles are turned into whole feet and truncated toward zero. For example, 0.1 mile
 			// gives 528 feet.
-			int Distance = (int)(Coordinates0.DistanceTo(Coordinates1, UnitOfLength.Miles) * 5280);
-			return Distance;
+			return (int)(Coordinates0.DistanceTo(Coordinates1, UnitOfLength.Miles) * 5280);
 		}
 
         public static string DistanceString(int Distance, string AwayWithinF)

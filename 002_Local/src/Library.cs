@@ -80,15 +80,6 @@ namespace Local
 				TextColor = Color.FromHex("404040")
 			};
 
-			Label lblTitle1 = new Label
-			{
-				Text = Title,
-				FontSize = 18,
-				HorizontalOptions = LayoutOptions.Center,
-				TextColor = Color.FromHex("404040"),
-				Margin = new Thickness(0, 10, 0, 20)
-			};
-
 			EntryB InputEntry0 = new EntryB()
 			{
 				Text = Text0,

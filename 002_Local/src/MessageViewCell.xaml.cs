@@ -119,12 +119,12 @@ namespace Local
                 if (Wh >= 1)
                 {
                     ImageImage.WidthRequest = Ws;
-                    ImageImage.HeightRequest = ((double)ImageImage.WidthRequest) * (1 / Wh);
+                    ImageImage.HeightRequest = ImageImage.WidthRequest * (1 / Wh);
                 }
                 else
                 {
                     ImageImage.HeightRequest = Hs;
-                    ImageImage.WidthRequest = ((double)ImageImage.HeightRequest) * Wh;
+                    ImageImage.WidthRequest = ImageImage.HeightRequest * Wh;
                 }
                 ImageStackLayout.IsVisible = true;
             }

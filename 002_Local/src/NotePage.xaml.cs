@@ -199,7 +199,7 @@ namespace Local
                 return;
             }
 
-            bool FollowF = (await LiveLib.ContactGet(Note0.UserId) != null) ? true : false;
+            bool FollowF = await LiveLib.ContactGet(Note0.UserId) != null;
             string Action;
             if (Note0.UserId == App.UserId)
             {

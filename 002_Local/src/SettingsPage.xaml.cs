@@ -30,7 +30,7 @@ namespace Local
             InitializeComponent();
 
             PageLib0 = new PageLib(null, null, MenuStackLayout, CloseStackLayout, BackStackLayout, BlurStackLayout, TabGrid, null, TabLabel0, TabBoxView0, null, null, null, null, null, null, TabStackLayout,
-                300, BlurStackLayout, (int)App.HeightTitleTab, null, 0);
+                300, BlurStackLayout, App.HeightTitleTab, null, 0);
             PageLib0.BackSet();
 
             TabSettingsSet();
@@ -50,7 +50,7 @@ namespace Local
                 OnAppearingF = true;
                 
                 App.PageOnAppearing(this, Device.RuntimePlatform == Device.iOS && Lib.Lib.VersionCompare(DeviceInfo.VersionString, "11.0") >= 0 ? On<iOS>().SafeAreaInsets().Top : -1);
-				AppLib.BlurStackLayoutAdd(BlurStackLayout, (int)App.Top + App.HeightTitleNavbar + (int)App.HeightTitleTab, (string)App.SettingsA[21, 3]);
+				AppLib.BlurStackLayoutAdd(BlurStackLayout, (int)App.Top + App.HeightTitleNavbar + App.HeightTitleTab, (string)App.SettingsA[21, 3]);
                 BlurStackLayout.Margin = new Thickness(0, -App.Top, 0, 0);
             }
             
@@ -64,7 +64,7 @@ namespace Local
                 PickLabel.IsVisible = false;
             }
             
-            ProfileStackLayout.Margin = new Thickness(0, -((int)App.Top + App.HeightTitleNavbar + (int)App.HeightTitleTab), 0, 0);
+            ProfileStackLayout.Margin = new Thickness(0, -((int)App.Top + App.HeightTitleNavbar + App.HeightTitleTab), 0, 0);
         }
 
 
@@ -79,7 +79,7 @@ namespace Local
             Phone.Text = (string)App.SettingsA[4, 3];
             Email.Text = (string)App.SettingsA[5, 3];
             Paypal.Text = (string)App.SettingsA[30, 3];
-            Notch.IsToggled = (string)App.SettingsA[6, 3] == "1" ? true : false;
+            Notch.IsToggled = (string)App.SettingsA[6, 3] == "1";
             Company.Text = (string)App.SettingsA[12, 3];
             School.Text = (string)App.SettingsA[13, 3];
             City.Text = (string)App.SettingsA[14, 3];
@@ -89,7 +89,7 @@ namespace Local
             
             HeaderStyle.SelectedIndex = Lib.Lib.ConvertIntString((string)App.SettingsA[21, 3]);
             FooterStyle.SelectedIndex = Lib.Lib.ConvertIntString((string)App.SettingsA[22, 3]);
-            FooterHide.IsToggled = ((string)App.SettingsA[23, 3] == "1" ? true : false);
+            FooterHide.IsToggled = (string)App.SettingsA[23, 3] == "1";
 
             CountHeartReceive.Text = Lib.Lib.StrComma(Lib.Lib.ConvertIntString((string)App.SettingsA[24, 3]));
             CountHeartBuy.Text = Lib.Lib.StrComma(Lib.Lib.ConvertIntString((string)App.SettingsA[25, 3]));

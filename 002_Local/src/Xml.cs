@@ -405,7 +405,7 @@ namespace Local
         {
             Image Image0 = (Image)Sender;
 
-            Event Event0 = ((Event)((Image)Image0).Parent.BindingContext);
+            Event Event0 = ((Event)Image0.Parent.BindingContext);
 
             // The message is sent only after the user confirms; the call is not awaited, so the
             // handler returns before the send finishes.

@@ -636,8 +636,7 @@ namespace fenviTix
 		public async Task<BridgeResponse> Relogin () {
 			User user = UserService.CurrentUser;
 			var data = JsonConvert.SerializeObject(new { email=user.email, password=user.password});
-			BridgeResponse result = await CallMethod ("AppLogin", data);
-			return result;
+			return await CallMethod ("AppLogin", data);
 		}
 	}
 

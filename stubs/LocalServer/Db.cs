@@ -141,12 +141,10 @@ namespace LocalServer
 			if (string.IsNullOrWhiteSpace (query))
 				return new List<string> { "False", "" };
 			List<Dictionary<string, object>> rows;
-			List<string> names;
 			try {
 				lock (this) {
 					using var command = Command (Translate (query), Array.Empty<object> ());
 					using var reader = command.ExecuteReader ();
-					names = Enumerable.Range (0, reader.FieldCount).Select (reader.GetName).ToList ();
 					rows = new List<Dictionary<string, object>> ();
 					while (reader.Read ()) {
 						var row = new Dictionary<string, object> (StringComparer.OrdinalIgnoreCase);

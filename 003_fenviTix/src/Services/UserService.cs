@@ -73,7 +73,6 @@ namespace fenviTix.Services
 			var response = await ServerRequestService.call("AppLogin", userdataAsJson);
 			if (response == null || response.GetType().ToString().Contains(nameof(ErrorResponse)))
 			{
-				ErrorResponse serverResponse = (JsonConvert.DeserializeObject<ErrorResponse>(JsonConvert.SerializeObject((response))));
 				return "Error";
 			}
 
