@@ -56,8 +56,8 @@ namespace Local.Droid
         public VerticalViewPager_A ShowViewPager;
         public LiveViewPager ShowViewPager0;
 
-        readonly RelativeLayout[] StackLayoutA = new RelativeLayout[64];
-        readonly FrameLayout[] FrameA = new FrameLayout[64];
+        readonly RelativeLayout[] StackLayoutA = new RelativeLayout[LiveLib.TileZ];
+        readonly FrameLayout[] FrameA = new FrameLayout[LiveLib.TileZ];
 
         private struct Player0
         {
@@ -70,7 +70,7 @@ namespace Local.Droid
         /// One slot per tile index, up to 64. The struct is stored in the array, so fields must be
         /// set through PlayerA[i] and not through a copy.
         /// </summary>
-        readonly Player0[] PlayerA = new Player0[64];
+        readonly Player0[] PlayerA = new Player0[LiveLib.TileZ];
 
         /// <summary>
         /// MessageStatusF: "c" collapsed to a bar, "o" open read-only, "a" typing. MessageHeightF
@@ -424,7 +424,7 @@ namespace Local.Droid
             LiveLib.PageSet(App.StreamPage0);
 
             // Resets the tab order so tab i shows tile i.
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < LiveLib.TileZ; i++)
             {
                 LiveLib.TabA[i] = i;
             }
@@ -2929,7 +2929,7 @@ namespace Local.Droid
 
             int i = 0;
 
-            for (; i < ChatUserC && i < 64; i++)
+            for (; i < ChatUserC && i < LiveLib.TileZ; i++)
             {
                 TileBeg2(i, i, LiveLib.ChatUserA[i].UserId, TileI, CameraF, 12, 12, LiveLib.CameraWidth, LiveLib.CameraHeight);
             }
@@ -3061,7 +3061,7 @@ namespace Local.Droid
 
             if (TileRelativeLayout == null) return;
 
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < LiveLib.TileZ; i++)
             {
                 TileEnd1(i);
             }
@@ -3513,7 +3513,7 @@ namespace Local.Droid
             {
                 // Tile slots are never reused. New tiles always go to TileX, so after 64 joins in
                 // one session no further tiles are added.
-                if (TileFindUserId(LiveLib.ChatUserA[i].UserId) == -1 && LiveLib.TileX < 64)
+                if (TileFindUserId(LiveLib.ChatUserA[i].UserId) == -1 && LiveLib.TileX < LiveLib.TileZ)
                 {
                     TileBeg2(LiveLib.TileX, i, LiveLib.ChatUserA[i].UserId, -1, false, 0, 0, 0, 0);
 
@@ -3601,9 +3601,9 @@ namespace Local.Droid
             var TrackSelectorA = new Com.Google.Android.Exoplayer2.Trackselection.DefaultTrackSelector(VideoTrackSelectionFactory);
 
             // Small buffers keep latency low: 1000 ms minimum, 3000 ms maximum, and 1000 ms needed
-            // before playback starts or resumes. The allocator uses 64 KiB segments. The -1 leaves
+            // before playback starts or resumes. The allocator uses 64 KiB segments. LengthUnset leaves
             // the target buffer size to the library.
-            var LoadControl0 = new Com.Google.Android.Exoplayer2.DefaultLoadControl(new Com.Google.Android.Exoplayer2.Upstream.DefaultAllocator(true, 65536), 1000, 3000, 1000, 1000, -1, true);
+            var LoadControl0 = new Com.Google.Android.Exoplayer2.DefaultLoadControl(new Com.Google.Android.Exoplayer2.Upstream.DefaultAllocator(true, 65536), 1000, 3000, 1000, 1000, Com.Google.Android.Exoplayer2.C.LengthUnset, true);
             PlayerA[TileI].PlayerE = Com.Google.Android.Exoplayer2.ExoPlayerFactory.NewSimpleInstance(this, TrackSelectorA, LoadControl0);
 
             var UserAgent = Com.Google.Android.Exoplayer2.Util.Util.GetUserAgent(this, "Live");
@@ -5159,11 +5159,11 @@ namespace Local.Droid
             int i, j, k;
             int n = 0;
 
-            i = LiveLib.TilePageI * 8;
+            i = LiveLib.TilePageI * LiveLib.TilePageZ;
             k = i;
             j = 0;
            
-            for (; k < LiveLib.TabX && j < 8; k++, j++)
+            for (; k < LiveLib.TabX && j < LiveLib.TilePageZ; k++, j++)
             {
                 // With more than one user, the own camera tile cannot stay fullscreen in the grid.
                 // It drops back to open (s = 1) and the bar icons switch to the dark set.
@@ -5226,9 +5226,9 @@ namespace Local.Droid
         /// </summary>
         private void TilePosAdd(int TabI)
         {
-            int i = LiveLib.TilePageI * 8;
+            int i = LiveLib.TilePageI * LiveLib.TilePageZ;
 
-            if (TabI >= i && TabI - i < 8)
+            if (TabI >= i && TabI - i < LiveLib.TilePageZ)
             {
                 if (LiveLib.TileFit(TabI, LiveLib.Rnd.Next(4, 20), 50, 0, 50, 2))
                 {
@@ -5273,7 +5273,7 @@ namespace Local.Droid
                 }
                 else
                 {
-                    Radius = AppLib.ConvertPxDp(8);
+                    Radius = AppLib.ConvertPxDp(LiveLib.TileRadius);
                 }
             }
 
@@ -5317,7 +5317,7 @@ namespace Local.Droid
         /// </summary>
         private void TileVis()
         {
-            int i = LiveLib.TilePageI * 8;
+            int i = LiveLib.TilePageI * LiveLib.TilePageZ;
             int j;
 
             int w = 0;
@@ -5385,7 +5385,7 @@ namespace Local.Droid
         /// </summary>
         private void TileSetX(int TileI, string ShowHideF)
         {
-            int i = LiveLib.TilePageI * 8;
+            int i = LiveLib.TilePageI * LiveLib.TilePageZ;
 
             for (int j = 0; j < LiveLib.TilePageX; j++)
             {

@@ -33,7 +33,7 @@ public static class LiveLib
     public static string GoProfileModalUserId = "";
     public static string UriShare = "https://share.example";
     public static System.Random Rnd = new System.Random(Guid.NewGuid().GetHashCode());
-    public static Tile[] TileA = new Tile[64];
+    public static Tile[] TileA = new Tile[TileZ];
     public static int[] TabA = new int[64];
     public const int FitInc = 12;
     public const int TilePageZ = 8;
@@ -555,7 +555,6 @@ public static class LiveLib
 
     public static void GuestLocal(string Data)
     {
-        int MaxContact = 100;
         int Contact = 0;
         string Contact1 = "";
         string UserName = "";
@@ -591,7 +590,7 @@ public static class LiveLib
 
             Contact++;
 
-            if (Contact > MaxContact)
+            if (Contact > ContactMax)
             {
                 break;
             }

@@ -71,8 +71,8 @@ namespace Local
                 Padding = new Thickness(0, 0, 0, 0)
             };
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(0) });
-            mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(40) });
-            mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(40) });
+            mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(App.HeightTitleLanberix) });
+            mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(App.HeightTitleTitle) });
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             mainGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(0) });

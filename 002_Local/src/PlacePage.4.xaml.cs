@@ -262,8 +262,8 @@ namespace Local
                 RowDefinitions =
                 {
                     new RowDefinition { Height = 0 },
-                    new RowDefinition { Height = 50 },
-                    new RowDefinition { Height = 40 },
+                    new RowDefinition { Height = App.HeightTitleNavbar },
+                    new RowDefinition { Height = App.HeightTitleTab },
                     new RowDefinition { Height = GridLength.Star },
                     new RowDefinition { Height = 0 },
                     new RowDefinition { Height = 0 }
