@@ -2,7 +2,7 @@
 // this is a plain stand-in: it records the user's questions in the conversation's transcript and,
 // when the app asks for a live expert (AppServiceCustomerRate), marks one as being fetched. No
 // expert comes unless a test calls ExpertAnswer, so the app's wait for one ends in its timeout.
-// Transcript: "<b>User: </b>question<br><br><b>Lanberix: </b>answer<br><br>...", as MainPage.5 reads it.
+// Transcript: "<b>User: </b>question<br><br><b>Lanberix: </b>answer<br><br>...", as MainPage.ChatListStr reads it.
 namespace LocalServer
 {
 	public sealed partial class ChatService

@@ -94,7 +94,7 @@ namespace LocalServer
 		// The chat for a member: [2] every message as "[beg][b0]UserName[e0][b1]UserId[e1]
 		// [b2]UserPhoto[e2][b3]MessageId[e3][b4]date[e4][b5]Lat[e5][b6]Lon[e6][b7]Note[e7]
 		// [b8]ImageFile[e8][b9]Text[e9][b10]likes[e10][b11]views[e11][end]", oldest first
-		// (the order MainPage.3 hands them to ChatListAdd); [3] the chat's title. Views: the other
+		// (the order MainPage.LocalChatListGet reads them in); [3] the chat's title. Views: the other
 		// members who read the chat since the message came.
 		List<string> LocalWait (Call c)
 		{
