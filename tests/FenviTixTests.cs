@@ -61,7 +61,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F1_start_signs_in_the_last_user_silently ()
+	public void Start_signs_in_the_last_user_silently ()
 	{
 		Register ("A");
 		string home;
@@ -76,7 +76,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F2_sign_up_registers_the_user_and_refuses_an_empty_or_mismatched_field ()
+	public void Sign_up_registers_the_user_and_refuses_an_empty_or_mismatched_field ()
 	{
 		using var phone = Phone ();
 		Assert.Contains ("RegistrationPage", phone.Do ("tap RegisterButton"));
@@ -110,7 +110,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F3_log_in_with_the_right_password_only_and_log_out ()
+	public void Log_in_with_the_right_password_only_and_log_out ()
 	{
 		Register ("A");
 		using var phone = Phone ();
@@ -127,7 +127,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F4_forgot_password_asks_the_server_for_a_new_one ()
+	public void Forgot_password_asks_the_server_for_a_new_one ()
 	{
 		Register ("A");
 		using var phone = Phone ();
@@ -141,7 +141,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F5_and_F11_the_menu_opens_each_page ()
+	public void The_menu_opens_each_page ()
 	{
 		Register ("A");
 		using var phone = SignedIn ("A");
@@ -162,7 +162,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F6_profile_shows_the_user_and_saves_password_details_and_picture ()
+	public void Profile_shows_the_user_and_saves_password_details_and_picture ()
 	{
 		Register ("A") ["earnedCoins"] = 7;
 		using var phone = SignedIn ("A", "Benim profilim");
@@ -198,7 +198,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F7_going_live_publishes_counts_viewers_and_chats ()
+	public void Going_live_publishes_counts_viewers_and_chats ()
 	{
 		var a = Register ("A");
 		Register ("B");
@@ -227,7 +227,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F8_watching_chats_tips_a_coin_and_opens_the_streamer_page ()
+	public void Watching_chats_tips_a_coin_and_opens_the_streamer_page ()
 	{
 		var s = Register ("S");
 		var v = Register ("V", coins: 5);
@@ -278,7 +278,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F9_Top10Page_tabs_show_the_streamers_or_donators_of_the_week_or_month ()
+	public void Top10Page_tabs_show_the_streamers_or_donators_of_the_week_or_month ()
 	{
 		string a = (string) Register ("A") ["id"], b = (string) Register ("B") ["id"], c = (string) Register ("C") ["id"], d = (string) Register ("D") ["id"];
 		server.Store.Donations.Add ((a, b, 5, DateTime.UtcNow.AddDays (-10)));
@@ -294,7 +294,7 @@ public class FenviTixTests : IDisposable
 	}
 
 	[Fact]
-	public void F10_buying_coins_goes_to_the_billing_service_which_answers_unpaid ()
+	public void Buying_coins_goes_to_the_billing_service_which_answers_unpaid ()
 	{
 		var a = Register ("A", coins: 3);
 		using var phone = SignedIn ("A", "Coin satın al");

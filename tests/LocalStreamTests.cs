@@ -48,7 +48,7 @@ public class LocalStreamTests : LocalPhone
 	}
 
 	[Fact]
-	public void L12_go_live_then_a_viewer_watches_opens_the_profile_chats_sends_a_heart_and_the_owner_locks_messages ()
+	public void Go_live_then_a_viewer_watches_opens_the_profile_chats_sends_a_heart_and_the_owner_locks_messages ()
 	{
 		using var alice = SignedUp ("alice");
 		alice.Do ("back");

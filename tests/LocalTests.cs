@@ -8,7 +8,7 @@ using LocalServer;
 using Newtonsoft.Json;
 using Xunit;
 
-// Local's Forms jobs (L1-L11) on the phone, from its start, against the chat service replacement.
+// Local's Forms pages on the phone, from its start, against the chat service replacement.
 public class LocalTests : LocalPhone
 {
 	static readonly object Dora = new { displayName = "Dora Diaz", lastName = "Diaz", phones = new [] { new { number = "5550001234" } } };
@@ -91,7 +91,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L1_the_app_starts_on_the_Stream_screen_with_the_stored_user_signed_in ()
+	public void The_app_starts_on_the_Stream_screen_with_the_stored_user_signed_in ()
 	{
 		User ("ayse");
 		using var phone = SignedIn ("ayse");
@@ -104,7 +104,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L2_sign_up_log_out_and_log_in_resume_where_the_login_was_asked_for ()
+	public void Sign_up_log_out_and_log_in_resume_where_the_login_was_asked_for ()
 	{
 		using var phone = SignedUp ("ayse");
 		Assert.Equal ("ayse@local.example", server.Db.Scalar ("select Email from Users where User0 = @p0", "ayse"));
@@ -125,7 +125,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L3_PermissionPage_asks_for_contacts_until_they_are_allowed_then_Next_resumes ()
+	public void PermissionPage_asks_for_contacts_until_they_are_allowed_then_Next_resumes ()
 	{
 		User ("ayse");
 		using var phone = SignedIn ("ayse", new { contacts = new [] { Dora } });
@@ -147,7 +147,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L4_NotePage_feeds_take_hearts_flowers_favourites_the_stream_menu_and_own_edits ()
+	public void NotePage_feeds_take_hearts_flowers_favourites_the_stream_menu_and_own_edits ()
 	{
 		string bob = User ("bob"), ayse = User ("ayse");
 		string tulips = Stream (bob, "tulips in bloom", "a"), secret = Stream (bob, "just for ayse", "v", "r"), mine = Stream (ayse, "my garden", hoursAgo: 2);
@@ -191,7 +191,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L5_PlacePage_adds_follows_mutes_and_unfollows_contacts_keeps_hashtags_and_invites ()
+	public void PlacePage_adds_follows_mutes_and_unfollows_contacts_keeps_hashtags_and_invites ()
 	{
 		string ayse = User ("ayse"), bob = User ("bob"), carl = User ("carl");
 		server.Db.Exec ("insert into Follow (User_Id, Follow_Id, Type, Create_Date) values (@p0,@p1,'c',@p2)", carl, ayse, Db.Now ());
@@ -247,7 +247,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L6_ProfilePage_shows_a_user_and_his_streams_follows_and_streams_to_him_and_the_own_events ()
+	public void ProfilePage_shows_a_user_and_his_streams_follows_and_streams_to_him_and_the_own_events ()
 	{
 		string ayse = User ("ayse"), bob = User ("bob");
 		Stream (bob, "tulips in bloom");
@@ -277,7 +277,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L7_SettingsPage_saves_the_account_uploads_and_clears_a_photo_and_buying_stays_unpaid ()
+	public void SettingsPage_saves_the_account_uploads_and_clears_a_photo_and_buying_stays_unpaid ()
 	{
 		string ayse = User ("ayse");
 		object Column (string name) => Scalar ($"select {name} from Users where User_Id=@p0", ayse);
@@ -310,7 +310,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L8_BlockPage_lists_the_blocked_users_and_unblocks ()
+	public void BlockPage_lists_the_blocked_users_and_unblocks ()
 	{
 		string ayse = User ("ayse"), bob = User ("bob");
 		server.Db.Exec ("update Users set Block_List=@p0 where User_Id=@p1", $"<ArrayOfBlock><Block><UserId>{bob}</UserId><User>bob</User></Block></ArrayOfBlock>", ayse);
@@ -324,7 +324,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L9_Local_chat_reaches_the_people_near_by_notification_their_replies_arrive_and_take_likes_follows_blocks_and_photos ()
+	public void Local_chat_reaches_the_people_near_by_notification_their_replies_arrive_and_take_likes_follows_blocks_and_photos ()
 	{
 		string ayse = User ("ayse"), bob = User ("bob", latitude: 52.53, longitude: 13.40);   // bob is 0.7 mi away
 		using var phone = SignedIn ("ayse", new { position = Here });
@@ -385,7 +385,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L9_QA_chat_dismisses_its_intro_asks_and_an_expert_answers ()
+	public void QA_chat_dismisses_its_intro_asks_and_an_expert_answers ()
 	{
 		User ("ayse");
 		using var phone = SignedIn ("ayse", new { position = Here });
@@ -404,7 +404,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L10_EditPage_refuses_asking_for_hearts_and_sends_a_private_message ()
+	public void EditPage_refuses_asking_for_hearts_and_sends_a_private_message ()
 	{
 		string bob = User ("bob");
 		User ("ayse");
@@ -426,7 +426,7 @@ public class LocalTests : LocalPhone
 	}
 
 	[Fact]
-	public void L11_every_menu_item_opens_its_page_and_back_returns ()
+	public void Every_menu_item_opens_its_page_and_back_returns ()
 	{
 		User ("ayse");
 		using var phone = SignedIn ("ayse");
