@@ -355,11 +355,12 @@ public class LocalTests : LocalPhone
 		phone.Do ("tap PhotoButton");
 		phone.Do ("type SendEntry0 look");
 		phone.Do ("tap SendButton");
-		Until (() => Scalar ("select Image_File from Local_Message where Comment='look'") is string f && server.Files.ContainsKey ("windowpane0/file/" + f), "the photo sent");
+		bool SentWithImage (string text) => Scalar ("select Image_File from Local_Message where Comment=@p0", text) is string f && server.Files.ContainsKey ("windowpane0/file/" + f);
+		Until (() => SentWithImage ("look"), "the photo sent");
 		phone.Do ("tap CameraButton");                     // the camera takes the phone's photo
 		phone.Do ("type SendEntry0 snap");
 		phone.Do ("tap SendButton");
-		Until (() => Scalar ("select Image_File from Local_Message where Comment='snap'") is string f && server.Files.ContainsKey ("windowpane0/file/" + f), "the camera's photo sent");
+		Until (() => SentWithImage ("snap"), "the camera's photo sent");
 		phone.Do ("tap LeaveLabel");
 		Until (() => Scalar ("select StatusF from Local_User where Chat_Id=@p0 and User_Id=@p1", chat, ayse) is "e", "ayse left");
 		phone.Dispose ();

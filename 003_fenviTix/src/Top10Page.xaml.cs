@@ -68,14 +68,13 @@ namespace fenviTix
             // The count is taken before any removal, so the later checks compare against the
             // original size, not the shrinking list.
             int i = streamerList.Count;
+            // Slots beyond the size of this result are hidden, so contents from an earlier result
+            // are not left shown.
             first.IsVisible = i > 0;
             second.IsVisible = i > 1;
             third.IsVisible = i > 2;
             if (i > 0)
             {
-                // Slots beyond the size of this result are hidden above, so contents from an
-                // earlier result are not left shown.
-                first.IsVisible = true;
                 firstuserImage.Source = streamerList[0].profileimageURL;
                 firstnickName.Text = streamerList[0].firstName;
                 firstnumber.Text = streamerList[0].money.ToString();
@@ -84,7 +83,6 @@ namespace fenviTix
             }
             if (i > 1)
             {
-                second.IsVisible = true;
                 seconduserImage.Source = streamerList[0].profileimageURL;
                 secondnickName.Text = streamerList[0].firstName;
                 secondNumber.Text = streamerList[0].money.ToString();
@@ -92,7 +90,6 @@ namespace fenviTix
             }
             if (i > 2)
             {
-                third.IsVisible = true;
                 thirduserImage.Source = streamerList[0].profileimageURL;
                 thirdnickName.Text = streamerList[0].firstName;
                 thirdNumber.Text =streamerList[0].money.ToString();
