@@ -138,6 +138,12 @@ public class FenviTixTests : IDisposable
 		phone.Do ("tap tamam");
 		phone.WaitFor ("WelcomePage");
 		Assert.Single (server.Store.Mails, "AppForgotPassword: A@fenvitix.example".Equals);   // one request, one mail
+
+		server.Dispose ();                                 // the server can't be reached: no reset is told
+		phone.Do ("tap ForgotPasswordButton");
+		phone.Do ("type Email A@fenvitix.example");
+		phone.Do ("tap NewPasswordButton");
+		Assert.DoesNotContain ("Parolanız sıfırlandı", phone.WaitFor ("display correct message"));
 	}
 
 	[Fact]

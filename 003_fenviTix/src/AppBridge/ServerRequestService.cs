@@ -42,8 +42,7 @@ namespace fenviTix.AppBridge
 		{
 			// Stays null if PostAsync throws before a response arrives.
 			HttpResponseMessage httpResponse = null;
-			// If the request or parsing throws, this plain Object is what the caller gets, so any
-			// cast the caller makes to an expected type will fail.
+			// If the request or parsing throws, the caller gets an ErrorResponse naming the failure.
 			var resultData = new Object ();
 
 			//PACK STUFFS TOGHETER!
@@ -73,8 +72,9 @@ namespace fenviTix.AppBridge
 				}
 
 			}
-			catch (Exception)
+			catch (Exception e)
 			{
+				resultData = new ErrorResponse { error = e.GetType ().Name, errorDetail = e.Message };
 			}
 
 			return resultData;
