@@ -263,6 +263,16 @@ public class FenviTixTests : IDisposable
 		phone.WaitFor ("OtherUserPage");
 		Assert.Equal (0, (int) s ["streamViewers"]);
 		Assert.Contains (server.Store.Messages, m => m.conversation == conversation && m.text == "hello");
+
+		phone.Do ("back");                                 // watching again, then leaving by back
+		phone.WaitFor ("listView#0");
+		phone.Do ("tap listView#0");
+		phone.WaitFor ("== ViewVideoActivity");
+		Assert.Equal (1, (int) s ["streamViewers"]);
+		phone.Do ("back");
+		phone.WaitFor ("UserVideoList");
+		phone.Do ("wait 1");
+		Assert.Equal (0, (int) s ["streamViewers"]);
 	}
 
 	[Fact]

@@ -347,12 +347,18 @@ namespace fenviTix.Droid
         {
             base.OnDestroy();
             getMessage = false;
-            // stopWatching is set only by the exit label, so the stop-viewing call is made only
-            // when leaving that way.
+            // stopWatching is set by the exit label and the back button. Leaving by the streamer
+            // picture keeps the viewer counted: the streamer page's watch button returns to the
+            // stream without joining again.
             if (stopWatching)
             {
                  minsViewers();
             }
+        }
+        public override void OnBackPressed()
+        {
+            stopWatching = true;
+            base.OnBackPressed();
         }
         public async void minsViewers()
         {
