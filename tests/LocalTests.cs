@@ -312,15 +312,22 @@ public class LocalTests : LocalPhone
 	[Fact]
 	public void BlockPage_lists_the_blocked_users_and_unblocks ()
 	{
-		string ayse = User ("ayse"), bob = User ("bob");
-		server.Db.Exec ("update Users set Block_List=@p0 where User_Id=@p1", $"<ArrayOfBlock><Block><UserId>{bob}</UserId><User>bob</User></Block></ArrayOfBlock>", ayse);
+		string ayse = User ("ayse"), bob = User ("bob"), cem = User ("cem");
+		server.Db.Exec ("update Users set Block_List=@p0 where User_Id=@p1", $"<ArrayOfBlock><Block><UserId>{bob}</UserId><User>bob</User></Block><Block><UserId>{cem}</UserId><User>cem</User></Block></ArrayOfBlock>", ayse);
 		using var phone = SignedIn ("ayse");
 		phone.Do ("menu");
 		phone.Do ("tap Blocked Users");
 		phone.Do ($"tap {Row (phone.WaitFor ("bob · Blocked"), "bob")}/clear_black_96.png");
 		phone.Do ("tap Yes");
 		Until (() => !((string) Scalar ("select Block_List from Users where User_Id=@p0", ayse)).Contains (bob), "bob unblocked");
-		Assert.DoesNotContain ("bob · Blocked", phone.Do ("wait 0.3"));
+		var screen = phone.Do ("wait 0.3");
+		Assert.DoesNotContain ("bob · Blocked", screen);
+		Assert.DoesNotContain ("Unable to save", screen);
+
+		server.Dispose ();                                 // the service can't be reached: the page says so
+		phone.Do ($"tap {Row (phone.Screen, "cem")}/clear_black_96.png");
+		phone.Do ("tap Yes");
+		phone.WaitFor ("Unable to save the block list");
 	}
 
 	[Fact]

@@ -135,7 +135,8 @@ namespace Local
 			try
 			{
 				RestService.RestService RestService0 = new RestService.RestService(Constants.UrlRest);
-				await RestService0.Post("AppServiceSet", "<Key>" + App.KeyMethod + "</Key><Table>Users</Table><Query>User_Id='" + (App.UserId ?? "").Replace("'", "''") + "'</Query><Data>Block_List|nstring|" + WebUtility.UrlEncode(Helpers.Settings.BlockList) + "</Data>");
+				List<string> Res = await RestService0.Post("AppServiceSet", "<Key>" + App.KeyMethod + "</Key><Table>Users</Table><Query>User_Id='" + (App.UserId ?? "").Replace("'", "''") + "'</Query><Data>Block_List|nstring|" + WebUtility.UrlEncode(Helpers.Settings.BlockList) + "</Data>");
+				if (Res.Count == 0 || Res[0] != "True") await App.Current.MainPage.DisplayAlert("", "Unable to save the block list.", "OK");
 			}
 			catch
 			{
