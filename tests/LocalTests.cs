@@ -356,6 +356,15 @@ public class LocalTests : LocalPhone
 		phone.Do ("type SendEntry0 or at 6?");
 		phone.Do ("tap SendButton");
 		bobs.WaitFor ("or at 6?");
+		server.Db.Exec ("insert into Local_Message (Message_Id, Chat_Id, User_Id, User_Name, Comment, Image_File, Create_Date) values ('late',@p0,@p1,'bob','on its way','late.jpg',@p2)", chat, bob, Db.Now ());
+		bobs.Do ("type SendEntry0 one moment");            // a photo whose file is not stored yet: the chat waits for it, the phone doesn't
+		bobs.Do ("tap SendButton");
+		for (var end = DateTime.UtcNow.AddSeconds (40); !phone.Screen.Contains ("one moment"); ) {
+			var started = DateTime.UtcNow;
+			phone.Do ("wait 0.3");
+			Assert.True (DateTime.UtcNow - started < TimeSpan.FromSeconds (5), "the phone froze");
+			Assert.True (DateTime.UtcNow < end, "never: the message after the photo");
+		}
 		phone.Do ($"tap {row}:Block");
 		Assert.DoesNotContain ("see you", phone.Do ("wait 0.3"));
 		phone.Do ("photo " + Jpeg (phone, 800, 600));

@@ -118,7 +118,7 @@ namespace Local
 						InOut = "o";
 					else
 						InOut = "i";
-					ChatListAdd(InOut, ChatId, UserId0, UserName0, UserPhoto0, MessageId0, Text0, Lib.Lib.ConvertDateTimeString(UpdateDate0), Distance, w, Latitude, Longitude, Note0, Link, Link, false, ImageFile0, null, Like.Get(MessageId0), Lib.Lib.ConvertIntString(CountLike0), Lib.Lib.ConvertIntString(CountView0));
+					await ChatListAdd(InOut, ChatId, UserId0, UserName0, UserPhoto0, MessageId0, Text0, Lib.Lib.ConvertDateTimeString(UpdateDate0), Distance, w, Latitude, Longitude, Note0, Link, Link, false, ImageFile0, null, Like.Get(MessageId0), Lib.Lib.ConvertIntString(CountLike0), Lib.Lib.ConvertIntString(CountView0));
 					i = i + 1;
 				}
 				LocalChatListRemove();
@@ -165,7 +165,7 @@ namespace Local
 				ChatList.Clear();
 		}
 
-		public void ChatListAdd (string InOut, string ChatId, string UserId, string UserName, string UserPhoto, string MessageId, string Text, DateTime UpdateDate, string Location, string LocationF, double Latitude, double Longitude, string Note, string Link, string LinkText, bool NoteF, string ImageFile, byte[] ImageByte, bool LikeF, int CountLike, int CountView)
+		public async Task ChatListAdd (string InOut, string ChatId, string UserId, string UserName, string UserPhoto, string MessageId, string Text, DateTime UpdateDate, string Location, string LocationF, double Latitude, double Longitude, string Note, string Link, string LinkText, bool NoteF, string ImageFile, byte[] ImageByte, bool LikeF, int CountLike, int CountView)
 		{
 			string UserInitial = null;
 			string TLocation = "";
@@ -189,12 +189,12 @@ namespace Local
 				if (UpdateDate > NowLocalDate)
 				{
 					string url = Constants.UrlAwsFile + "/" + ImageFile;
-					// Checks the file up to 15 times, one second apart, blocking the calling
-					// thread for up to about 15 seconds.
+					// Checks the file up to 15 times, one second apart, so the row is added up to
+					// about 15 seconds later; the UI thread is not held meanwhile.
 					for (int i = 0; i < 15; i++)
 					{
-						if (Lib.Lib.HttpExist(url)) break;
-						System.Threading.Thread.Sleep(1000);
+						if (await Task.Run(() => Lib.Lib.HttpExist(url))) break;
+						await Task.Delay(1000);
 					}
 				}
 			}

@@ -868,10 +868,10 @@ namespace Local
             }
          }
 
-        public void MiscConversationText(string InOut, string ChatId, string UserId, string User, string UserPhoto, string MessageId, string Text, DateTime UpdateDate, 
+        public async void MiscConversationText(string InOut, string ChatId, string UserId, string User, string UserPhoto, string MessageId, string Text, DateTime UpdateDate, 
             string Location, string Note, string Link, string LinkText, bool NoteF, string ImageFile, byte[] ImageByte)
         {
-            ChatListAdd(InOut, ChatId, UserId, User, UserPhoto, MessageId, Text, UpdateDate, Location, "", 0, 0, Note, Link, LinkText, NoteF, ImageFile, ImageByte, false, 0, 0);
+            await ChatListAdd(InOut, ChatId, UserId, User, UserPhoto, MessageId, Text, UpdateDate, Location, "", 0, 0, Note, Link, LinkText, NoteF, ImageFile, ImageByte, false, 0, 0);
             ChatListScrollBottom();
         }
 

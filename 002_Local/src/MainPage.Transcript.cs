@@ -74,7 +74,7 @@ namespace Local
 					if (UName == App.UserName)
 						o = "o";
 					// The extracted link is passed as both the link and its text.
-					ChatListAdd(o, "", "", UName, "", "", tt, DateTime.Now, s, "", 0, 0, null, p, p, false, null, null, false, 0, 0);
+					await ChatListAdd(o, "", "", UName, "", "", tt, DateTime.Now, s, "", 0, 0, null, p, p, false, null, null, false, 0, 0);
 					start = start + 1;
 				}
 			}
